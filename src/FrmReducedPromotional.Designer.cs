@@ -1,6 +1,3 @@
-using HolyesLib;
-using HolyesFilterBox;
-using RenderControl;
 
 namespace VELRANEX
 {

@@ -2,10 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using HolyesLib;
-using HolyesFilterBox;
-using RenderControl;
-using PublicVar;
 using AccessWeb;
 
 namespace VELRANEX

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AccessWeb;
-using FXKeys.SKIN2003;
-using HolyesLib;
 namespace VELRANEX
 {
     partial class FrmReducedPromotionalEdit

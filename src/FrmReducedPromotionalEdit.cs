@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using AccessWeb;
-using FXKeys.SKIN2003;
-using HolyesLib;
 namespace VELRANEX
 {
     /// <summary>
@@ -145,9 +143,8 @@ namespace VELRANEX
                 dr["Money3"] = decimal.Parse(m3.Text.Trim());
                 dr["Memo"] = memo.Text.Trim();
                 dr["IsVisible"] = isVisible.Checked;
-                // Read from row _nEditREcno in both modes, so the list must hold a row at that
-                // index even when adding.
-                dr["recid"] = int.Parse(_dataset.Tables[0].Rows[_nEditREcno]["recid"].ToString());
+                // Edit mode sends the row's own recid; a new row gets its recid from the reply.
+                dr["recid"] = _nEditStatus == 2 ? int.Parse(_dataset.Tables[0].Rows[_nEditREcno]["recid"].ToString()) : 0;
                 dt.Rows.Add(dr);
                 gsv_Update.Tables.Add(dt);
 

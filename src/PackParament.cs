@@ -35,7 +35,7 @@ namespace VELRANEX
         }
 
 
-        public static void AddReqParament(string tName, string tTableName, Holyes.FilterPanel tFilterPanel, bool tIsInit,
+        public static void AddReqParament(string tName, string tTableName, FilterPanel tFilterPanel, bool tIsInit,
                                               ref List<SeekCondition> tLstConditon, bool tIsFlush)
         { 
             if (tIsFlush)
