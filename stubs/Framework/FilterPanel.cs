@@ -29,8 +29,8 @@ namespace VELRANEX
             BorderStyle = BorderStyle.FixedSingle;
             Visible = false;
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 34 };
-            Button ok = new Button { Name = "buttonOK", Text = "确定", Location = new Point(240, 5) };
-            Button cancel = new Button { Name = "buttonCancel", Text = "取消", Location = new Point(325, 5) };
+            Button ok = new Button { Name = "buttonOK", Text = "确定", Location = new Point(240, 3), Size = new Size(75, 28) };
+            Button cancel = new Button { Name = "buttonCancel", Text = "取消", Location = new Point(325, 3), Size = new Size(75, 28) };
             ok.Click += (s, e) => { Visible = false; ButtonOK?.Invoke(); };
             cancel.Click += (s, e) => Visible = false;
             buttons.Controls.AddRange(new Control[] { ok, cancel });
