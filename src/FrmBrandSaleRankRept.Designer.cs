@@ -1,6 +1,4 @@
 using AccessWeb;
-using ULFilterBox;
-using ULG;
 
 namespace VELRANEX
 {

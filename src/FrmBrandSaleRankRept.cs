@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using AccessWeb;
-using ULFilterBox;
-using ULG;
 
 namespace VELRANEX
 {

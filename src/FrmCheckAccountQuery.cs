@@ -1,6 +1,6 @@
 using System;
 using AccessWeb;
-using AccessWeb.AccessWeb;
+using static AccessWeb.AccessWeb;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 

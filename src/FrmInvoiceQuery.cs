@@ -85,7 +85,7 @@ namespace VELRANEX
 				case 1:
 					// Builds glv_lstCondition from the filter panel with a row-count limit; the
 					// download below reads that list, so this call must come first.
-					PackParament.AddReqParament(base.Name, base.Name, filterPanel1, bCommQry: false, ref glv_lstCondition, CheckCountLimit: true);
+					PackParament.AddReqParament(base.Name, base.Name, filterPanel1, false, ref glv_lstCondition, true);
 					dsBudgetDiffe = Pubvar.accWeb.DownLoadDatasForFilter(AccessWeb.AccessWeb.ModeName.QUERY_BILLVSFUNDDIFF, base.Name, glv_lstCondition, loadState1);
 					break;
 				}

@@ -2,10 +2,10 @@ namespace VELRANEX
 {
     partial class FrmOverdueRule
     {
-        private HolyesFormLib.ToolButtonOutPut toolButtonOutPut1;
-        private HolyesFormLib.ToolButtonEdit toolButtonEdit1;
-        private HolyesFormLib.ToolButtonFind toolButtonFind1;
-        private HolyesFormLib.HolyesDataGridView HolyesDataGridView1;
+        private ToolButtonOutPut toolButtonOutPut1;
+        private ToolButtonEdit toolButtonEdit1;
+        private ToolButtonFind toolButtonFind1;
+        private HolyesDataGridView HolyesDataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn OverdueType;
         private System.Windows.Forms.DataGridViewTextBoxColumn OverdueDays;
         private System.Windows.Forms.DataGridViewTextBoxColumn OverdueMoney;
@@ -35,16 +35,16 @@ namespace VELRANEX
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmOverdueRule));
-            this.toolButtonOutPut1 = new HolyesFormLib.ToolButtonOutPut();
-            this.toolButtonFind1 = new HolyesFormLib.ToolButtonFind();
-            this.toolButtonEdit1 = new HolyesFormLib.ToolButtonEdit();
-            this.HolyesDataGridView1 = new HolyesFormLib.HolyesDataGridView();
+            this.toolButtonOutPut1 = new ToolButtonOutPut();
+            this.toolButtonFind1 = new ToolButtonFind();
+            this.toolButtonEdit1 = new ToolButtonEdit();
+            this.HolyesDataGridView1 = new HolyesDataGridView();
             this.OverdueType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.OverdueDays = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.OverdueMoney = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Recid = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.toolButtonNew1 = new HolyesFormLib.ToolButtonNew();
-            this.toolButtonDelete1 = new HolyesFormLib.ToolButtonDelete();
+            this.toolButtonNew1 = new ToolButtonNew();
+            this.toolButtonDelete1 = new ToolButtonDelete();
             this.UserArea.SuspendLayout();
             this.toolsPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.HolyesDataGridView1)).BeginInit();
@@ -60,8 +60,8 @@ namespace VELRANEX
             // loadState1
             // 
             this.loadState1.Location = new System.Drawing.Point(466, 250);
-            this.loadState1.GetServerDatas += new HolyesFormLib.LoadState.GetServerDataEventHandler(this.loadState1_GetServerDatas);
-            this.loadState1.DisplayDatas += new HolyesFormLib.LoadState.DisplayDataEventHandler(this.loadState1_DisplayDatas);
+            this.loadState1.GetServerDatas += new LoadState.GetServerDataEventHandler(this.loadState1_GetServerDatas);
+            this.loadState1.DisplayDatas += new LoadState.DisplayDataEventHandler(this.loadState1_DisplayDatas);
             // 
             // toolsPanel1
             // 
@@ -290,8 +290,8 @@ namespace VELRANEX
         /// 新添加的记录行
         /// </summary>
         private System.Data.DataRow lov_AddNew = null;
-        protected HolyesFormLib.ToolButtonNew toolButtonNew1;
-        protected HolyesFormLib.ToolButtonDelete toolButtonDelete1;
+        protected ToolButtonNew toolButtonNew1;
+        protected ToolButtonDelete toolButtonDelete1;
 
     }
 }

@@ -9,8 +9,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 
 using PublicVar;
-using HolyesLib;
-using AccessLib;
 using AccessWeb;
 
 namespace VELRANEX

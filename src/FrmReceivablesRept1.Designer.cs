@@ -1,6 +1,3 @@
-using DalberoFormLib;
-using DalberoFilterBox;
-using DalberoLib;
 
 namespace VELRANEX {
     partial class FrmReceivablesRept1 {
@@ -17,7 +14,7 @@ namespace VELRANEX {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmReceivablesRept1));
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.DataGridView1 = new DalberoHeaderUnitView();
+            this.DataGridView1 = new HolyesHeaderUnitView();
             this.toolButtonOutput1 = new ToolButtonOutPut();
             this.label1 = new System.Windows.Forms.Label();
             this.toolButtonEdit1 = new ToolButtonEdit();
@@ -190,7 +187,7 @@ namespace VELRANEX {
 
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         
-        private DalberoHeaderUnitView DataGridView1;
+        private HolyesHeaderUnitView DataGridView1;
         
         private ToolButtonOutPut toolButtonOutput1;
         

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DalberoFormLib;
-using DalberoFilterBox;
-using DalberoLib;
 using PublicVar;
 using AccessWeb;
 namespace VELRANEX

@@ -1,4 +1,3 @@
-using Holyes;
 
 namespace VELRANEX
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ULG.Library;
-using ULG.Library.BLL;
-using ULG.Library.Model;
 
 namespace VELRANEX
 {

@@ -180,7 +180,7 @@ namespace VELRANEX
                     // download runs.
                     if (this.CheckMonth(whereStr))
                     {
-                        this.gsv_ds = Pubvar.accWeb.DownLoadDatasForFilter(AccessWeb.AccessWeb.ModeName.version67, base.Name, this._lstCondition, this.loadState1);
+                        this.gsv_ds = Pubvar.accWeb.DownLoadDatasForFilter(AccessWeb.ModeName.version67, base.Name, this._lstCondition, this.loadState1);
                     }
                 }
             }

@@ -43,6 +43,8 @@ namespace VELRANEX
                     return new FrmReducedPromotional();
                 case "FrmReceiptAnalyse":
                     return new FrmReceiptAnalyse();
+                case "FrmOverdueRule":
+                    return new FrmOverdueRule();
                 #endregion
             // Any unknown name, including null, returns null, so callers must check before showing
             // the form.

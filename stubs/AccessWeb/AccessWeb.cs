@@ -41,12 +41,19 @@ namespace AccessWeb
         }
 
         /// <summary>
-        /// 按检索条件查询视图或函数 tName
+        /// 按检索条件查询视图或函数 tName。以一个 json 为参数的函数自己套用条件
+        /// （[{Fieldname, Operator, Value}, ...]）；其余的以结果的栏位组成 WHERE
         /// </summary>
         public DataSet DownLoadDatasForFilter(ModeName tMode, string tName, List<SeekCondition> tConditions, LoadState tLoadState)
         {
             return Run(tName, conn =>
             {
+                if (TakesConditions(conn, tName))
+                {
+                    var call = new NpgsqlCommand("select * from " + Quote(tName) + "(@conditions)", conn);
+                    call.Parameters.Add(new NpgsqlParameter("@conditions", NpgsqlDbType.Json) { Value = JsonConvert.SerializeObject(tConditions.SelectMany(c => c.Condlist)) });
+                    return Fill(call, tName);
+                }
                 string source = IsRelation(conn, tName) ? Quote(tName) : Quote(tName) + "()";
                 DataTable columns = Fill(new NpgsqlCommand("select * from " + source + " limit 0", conn), tName).Tables[0];
                 var cmd = new NpgsqlCommand("", conn);
@@ -120,6 +127,13 @@ namespace AccessWeb
         {
             var cmd = new NpgsqlCommand("select to_regclass(@n) is not null", tConn);
             cmd.Parameters.AddWithValue("@n", Quote(tName));
+            return (bool)cmd.ExecuteScalar();
+        }
+
+        private static bool TakesConditions(NpgsqlConnection tConn, string tName)
+        {
+            var cmd = new NpgsqlCommand("select exists (select 1 from pg_proc where proname = @n and pronargs = 1 and proargtypes[0] = 'json'::regtype)", tConn);
+            cmd.Parameters.AddWithValue("@n", tName);
             return (bool)cmd.ExecuteScalar();
         }
 

@@ -7,6 +7,8 @@ namespace VELRANEX
 
     public class HolyesTextBox : TextBox { }
 
+    public class HolyesComboBox : ComboBox { }
+
     public class HolyesNumTextBox : TextBox
     {
         /// <summary>
@@ -31,6 +33,15 @@ namespace VELRANEX
         /// <summary>
         /// 绑定数据集的第一张表
         /// </summary>
+        /// <summary>
+        /// 清空资料，准备绑定
+        /// </summary>
+        public void initDataGrid(string tMember = "")
+        {
+            AllowUserToAddRows = false;
+            DataSource = null;
+        }
+
         public void CreatDataGrid(System.Data.DataSet tDataSet)
         {
             CreatDataGrid(tDataSet.Tables[0].TableName, tDataSet);

@@ -101,6 +101,14 @@ namespace VELRANEX
         }
 
         /// <summary>
+        /// 选择的值（文字）
+        /// </summary>
+        public List<string> ChooseValue
+        {
+            get { return getChooseValue20().Condlist.Select(p => p.Value).ToList(); }
+        }
+
+        /// <summary>
         /// 选择的条件
         /// </summary>
         public SeekCondition getChooseValue20()

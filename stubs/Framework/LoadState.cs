@@ -12,6 +12,9 @@ namespace VELRANEX
         public event GetServerDataEventHandler GetServerDatas;
         public event DisplayDataEventHandler DisplayDatas;
 
+        public enum OptionMode { FirstGetDatas, CheckdbRelations }
+        public const int CheckdbRelations = (int)OptionMode.CheckdbRelations;
+
         public int optMode = 0;
 
         public LoadState()

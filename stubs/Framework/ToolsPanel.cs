@@ -1,12 +1,29 @@
 // Stand-in for the form framework's tool bar and its buttons: plain buttons that show their text.
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace VELRANEX
 {
     public class ToolsPanel : Panel
     {
+        public delegate void ButtonSeekEventHandler();
+        public delegate void ButtonOutPutEventHandler();
+        public delegate bool ButtonExitEventHandler();
+
+        public event ButtonSeekEventHandler ButtonSeek;
+        public event ButtonOutPutEventHandler ButtonOutPut;
+        /// <summary>
+        /// 退出前询问；任一处理返回 false 时窗体不关闭
+        /// </summary>
+        public event ButtonExitEventHandler ButtonExit;
+
         public string EditMode { get; set; }
+
+        public bool CanExit()
+        {
+            return ButtonExit == null || ButtonExit.GetInvocationList().Cast<ButtonExitEventHandler>().All(h => h());
+        }
 
         public ToolsPanel()
         {
@@ -26,6 +43,7 @@ namespace VELRANEX
         public int ImageSplitY { get; set; }
         public Image MouseDownImage { get; set; }
         public Image MouseUpImage { get; set; }
+        public Size ImageSize { get; set; }
 
         public string ButtonText
         {
@@ -47,4 +65,5 @@ namespace VELRANEX
     public class ToolButtonFilter : ToolButton { public ToolButtonFilter() { ButtonText = "筛选"; } }
     public class ToolButtonList : ToolButton { public ToolButtonList() { ButtonText = "列表"; } }
     public class ToolButtonExit : ToolButton { public ToolButtonExit() { ButtonText = "退出"; } }
+    public class ToolButtonSave : ToolButton { public ToolButtonSave() { ButtonText = "保存"; } }
 }
