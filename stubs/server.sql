@@ -10,7 +10,8 @@ create table users (
 
 create table company (
     company_id   text primary key,
-    company_name text not null
+    company_name text not null,
+    area_name    text not null default ''
 );
 
 create table reduced_promotional (
@@ -68,4 +69,408 @@ create function "DelReducedPromotional"(r json) returns table ("Result" boolean)
 language sql as $$
     with d as (delete from reduced_promotional where recid = (r->>'recid')::int returning 1)
     select exists (select 1 from d)
+$$;
+
+-- Sales: salesmen, brands, areas, customer groups, sales lines, and the monthly targets and budgets.
+
+create table salesman (
+    sale_id   text primary key,
+    sale_name text not null
+);
+
+create table brand (
+    brand_id   text primary key,
+    brand_name text not null
+);
+
+create table sale_area (
+    beat_name text primary key
+);
+
+create table company_group (
+    cumtype text primary key
+);
+
+create table sale_line (
+    recid            serial primary key,
+    orderdate        date not null,
+    fauditdate       date,
+    saleyearmonth    text not null,        -- yyyy-MM
+    company_id       text not null references company,
+    companygroupname text not null default '',
+    saleareaname     text not null default '',
+    sale_id          text references salesman,
+    brand_id         text references brand,
+    orderslno        text not null default '',
+    prodseries_name  text not null default '',
+    glasskflood      text not null default '',
+    product_id       text not null default '',
+    qty              integer not null default 0,
+    amount           numeric(14, 2) not null default 0
+);
+
+create table sale_budget_target (
+    recid        serial primary key,
+    saleyear     text not null,
+    salemonth    text not null,
+    ditch        text not null,
+    sale_id      text not null references salesman,
+    saleareaname text not null,
+    brand_id     text not null references brand,
+    glasstype    text not null default '',
+    targetqty    integer not null default 0,
+    targetmoney  numeric(14, 2) not null default 0,
+    budgetqty    integer not null default 0,
+    budgetmoney  numeric(14, 2) not null default 0,
+    unique (saleyear, salemonth, sale_id, brand_id, ditch, saleareaname)
+);
+
+-- The value a condition list (the json a report function gets) holds for a field and operator.
+create function cond(c json, field text, op text) returns text
+language sql immutable as $$
+    select e->>'Value' from json_array_elements(c) e where e->>'Fieldname' = field and e->>'Operator' = op limit 1
+$$;
+
+-- Sales against targets and budgets per customer group, area, salesman and brand, for the months
+-- from lo up to but not including hi (yyyyMM; null is unbounded).
+create function sales_vs_plan(lo text, hi text)
+returns table (companygroupname text, saleareaname text, sale_id text, sale_name text, brand_id text, brand_name text,
+               saleqty integer, saleamt numeric, targetqty integer, targetmoney numeric, budgetqty integer, budgetmoney numeric)
+language sql stable as $$
+    with s as (
+        select companygroupname, saleareaname, sale_id, brand_id, sum(qty) as qty, sum(amount) as amt
+        from sale_line
+        where replace(saleyearmonth, '-', '') >= coalesce(lo, '') and (hi is null or replace(saleyearmonth, '-', '') < hi)
+        group by 1, 2, 3, 4
+    ), p as (
+        select ditch as companygroupname, saleareaname, sale_id, brand_id, sum(targetqty) as tq, sum(targetmoney) as tm,
+               sum(budgetqty) as bq, sum(budgetmoney) as bm
+        from sale_budget_target
+        where saleyear || salemonth >= coalesce(lo, '') and (hi is null or saleyear || salemonth < hi)
+        group by 1, 2, 3, 4
+    )
+    select k.companygroupname, k.saleareaname, k.sale_id, m.sale_name, k.brand_id, b.brand_name,
+           coalesce(s.qty, 0)::integer, coalesce(s.amt, 0), coalesce(p.tq, 0)::integer, coalesce(p.tm, 0),
+           coalesce(p.bq, 0)::integer, coalesce(p.bm, 0)
+    from (select companygroupname, saleareaname, sale_id, brand_id from s
+          union select companygroupname, saleareaname, sale_id, brand_id from p) k
+    left join s using (companygroupname, saleareaname, sale_id, brand_id)
+    left join p using (companygroupname, saleareaname, sale_id, brand_id)
+    left join salesman m on m.sale_id = k.sale_id
+    left join brand b on b.brand_id = k.brand_id
+    order by 1, 2, 4, 6
+$$;
+
+-- A yyyy-MM range, both ends inclusive, as yyyyMM bounds with the end exclusive.
+create function month_bounds(c json, field text, out lo text, out hi text)
+language sql immutable as $$
+    select replace(cond(c, field, '>='), '-', ''),
+           to_char((cond(c, field, '<=') || '-01')::date + interval '1 month', 'YYYYMM')
+$$;
+
+create function "FrmSale"() returns table (sale_id text, sale_name text)
+language sql stable as $$ select sale_id, sale_name from salesman order by sale_id $$;
+
+create function "FrmBrand"() returns table (brand_id text, brand_name text)
+language sql stable as $$ select brand_id, brand_name from brand order by brand_id $$;
+
+create function "FrmArea"() returns table (beat_name text)
+language sql stable as $$ select beat_name from sale_area order by beat_name $$;
+
+create function "FrmCompanyGroup"() returns table ("Cumtype" text)
+language sql stable as $$ select cumtype from company_group order by cumtype $$;
+
+create view "FrmSaleBudgetTarget" as
+    select t.saleyear, t.salemonth, t.ditch, t.saleareaname, t.sale_id, m.sale_name, t.brand_id, b.brand_name,
+           t.targetqty, t.targetmoney, t.budgetqty, t.budgetmoney, t.recid
+    from sale_budget_target t join salesman m using (sale_id) join brand b using (brand_id)
+    order by t.saleyear, t.salemonth, t.recid;
+
+create function "addSaleBudgetTarget"(r json) returns table (recid int)
+language plpgsql as $$
+begin
+    return query
+    insert into sale_budget_target as t (saleyear, salemonth, ditch, sale_id, saleareaname, brand_id, glasstype,
+                                         targetqty, targetmoney, budgetqty, budgetmoney)
+    values (r->>'saleyear', r->>'salemonth', r->>'ditch', r->>'sale_id', r->>'saleareaname', r->>'brand_id',
+            coalesce(r->>'glasstype', ''), (r->>'targetqty')::numeric, (r->>'targetmoney')::numeric,
+            (r->>'budgetqty')::numeric, (r->>'budgetmoney')::numeric)
+    returning t.recid;
+exception when unique_violation then
+    raise exception '该业务员已设置当前年当前月当前品牌预算指标数据！';
+end
+$$;
+
+-- Only the four figures change; the row is found by its key fields.
+create function "editSaleBudgetTarget"(r json) returns table (result text)
+language plpgsql as $$
+begin
+    update sale_budget_target
+    set targetqty = (r->>'targetqty')::numeric, targetmoney = (r->>'targetmoney')::numeric,
+        budgetqty = (r->>'budgetqty')::numeric, budgetmoney = (r->>'budgetmoney')::numeric
+    where saleyear = r->>'saleyear' and salemonth = r->>'salemonth' and sale_id = r->>'sale_id'
+      and brand_id = r->>'brand_id' and ditch = r->>'ditch' and saleareaname = r->>'saleareaname';
+    if not found then
+        raise exception '资料不存在！';
+    end if;
+    return query select 'success'::text;
+end
+$$;
+
+create view "FrmSaleTarget" as
+    select t.saleyear, t.salemonth, t.saleyear || '-' || t.salemonth as saleyearmonth, b.brand_name,
+           t.ditch as companygroupname, t.saleareaname, t.sale_id, m.sale_name, t.targetqty, t.targetmoney
+    from sale_budget_target t join salesman m using (sale_id) join brand b using (brand_id)
+    order by 3, t.ditch, t.saleareaname, t.sale_id, b.brand_name;
+
+-- Per company, quantity and amount sold in the months chosen, highest amount first.
+create function "FrmBrandSaleRankRept"(c json) returns table (company_id text, company_name text, saleqty bigint, saleamt numeric)
+language sql stable as $$
+    select l.company_id, co.company_name, sum(l.qty), sum(l.amount)
+    from sale_line l join company co using (company_id), month_bounds(c, 'saleyearmonth') mb
+    where replace(l.saleyearmonth, '-', '') >= coalesce(mb.lo, '') and (mb.hi is null or replace(l.saleyearmonth, '-', '') < mb.hi)
+    group by 1, 2
+    order by 4 desc, 1
+$$;
+
+-- Per brand, the target and the actual sales of the months chosen and the rate reached (%).
+create function "FrmBrandSaleAdvanceRept"(c json) returns table (brand_id text, brand_name text, targetmoney numeric, saleamt numeric, rate numeric)
+language sql stable as $$
+    select p.brand_id, p.brand_name, sum(p.targetmoney), sum(p.saleamt),
+           case when sum(p.targetmoney) <> 0 then round(sum(p.saleamt) / sum(p.targetmoney) * 100, 2) end
+    from month_bounds(c, 'saleyearmonth') mb, sales_vs_plan(mb.lo, mb.hi) p
+    group by 1, 2
+    order by 1
+$$;
+
+create view "FrmCompanySaleAnalyseRept" as
+    select to_char(l.orderdate, 'YYYY') as orderyear, to_char(l.orderdate, 'MM') as ordermonth, l.orderdate, l.fauditdate,
+           l.company_id, co.company_name, l.orderslno, b.brand_name, l.prodseries_name, l.glasskflood, l.product_id,
+           l.qty as orderqty
+    from sale_line l join company co using (company_id) left join brand b using (brand_id)
+    order by l.orderdate, l.orderslno;
+
+-- The budget and target reports get a yyyyMM range whose end is exclusive.
+create function "FrmSaleBrandBudgetRept"(c json)
+returns table (companygroupname text, saleareaname text, sale_name text, brand_name text, xz text, qu text, item text,
+               budgetqty integer, budgetmoney numeric, saleqty integer, saleamt numeric)
+language sql stable as $$
+    select companygroupname, saleareaname, sale_name, brand_name, companygroupname, saleareaname, sale_id,
+           budgetqty, budgetmoney, saleqty, saleamt
+    from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
+$$;
+
+-- The same shape against targets: the form reads the targets as budgetqty and budgetmoney.
+create function "FrmSaleBrandTargetRept"(c json)
+returns table (companygroupname text, saleareaname text, sale_name text, brand_name text, xz text, qu text, item text,
+               budgetqty integer, budgetmoney numeric, saleqty integer, saleamt numeric)
+language sql stable as $$
+    select companygroupname, saleareaname, sale_name, brand_name, companygroupname, saleareaname, sale_id,
+           targetqty, targetmoney, saleqty, saleamt
+    from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
+$$;
+
+create function "FrmBudgetDiffeRept"(c json)
+returns table (companygroupname text, brand_name text, saleareaname text, sale_name text, saleqty integer, targetqty integer,
+               budgetqty integer, saleamt numeric, targetmoney numeric, budgetmongy numeric)
+language sql stable as $$
+    select companygroupname, brand_name, saleareaname, sale_name, saleqty, targetqty, budgetqty, saleamt, targetmoney, budgetmoney
+    from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
+$$;
+
+create function "FrmTargetDiffeRept"(c json)
+returns table (companygroupname text, brand_name text, saleareaname text, sale_name text, saleqty integer, targetqty integer,
+               budgetqty integer, saleamt numeric, targetmoney numeric, budgetmongy numeric)
+language sql stable as $$
+    select companygroupname, brand_name, saleareaname, sale_name, saleqty, targetqty, budgetqty, saleamt, targetmoney, budgetmoney
+    from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
+$$;
+
+-- Receivables, statements of account, invoices and overdue rules.
+
+create table receivable (
+    year        text not null,
+    month       text not null,
+    company_id  text not null references company,
+    cumtype text not null default '',
+    evaluate text not null default '',
+    "creditLevel" text not null default '',
+    "CompanyType" text not null default '',
+    "empLast" text not null default '',
+    manager text not null default '',
+    beat_name text not null default '',
+    sale_name text not null default '',
+    lastsale numeric(14, 2) not null default 0,
+    tatolsale numeric(14, 2) not null default 0,
+    lastreceivables numeric(14, 2) not null default 0,
+    totalreceivables numeric(14, 2) not null default 0,
+    "badAccount" numeric(14, 2) not null default 0,
+    total numeric(14, 2) not null default 0,
+    undistribution numeric(14, 2) not null default 0,
+    unexpire numeric(14, 2) not null default 0,
+    overdue0 numeric(14, 2) not null default 0,
+    overdue1 numeric(14, 2) not null default 0,
+    overdue2 numeric(14, 2) not null default 0,
+    overdue3 numeric(14, 2) not null default 0,
+    expiresum numeric(14, 2) not null default 0,
+    curreceivables numeric(14, 2) not null default 0,
+    curunreceivables numeric(14, 2) not null default 0,
+    sale01 numeric(14, 2) not null default 0,
+    sale02 numeric(14, 2) not null default 0,
+    sale03 numeric(14, 2) not null default 0,
+    sale04 numeric(14, 2) not null default 0,
+    sale05 numeric(14, 2) not null default 0,
+    sale06 numeric(14, 2) not null default 0,
+    sale07 numeric(14, 2) not null default 0,
+    sale08 numeric(14, 2) not null default 0,
+    sale09 numeric(14, 2) not null default 0,
+    sale10 numeric(14, 2) not null default 0,
+    sale11 numeric(14, 2) not null default 0,
+    sale12 numeric(14, 2) not null default 0,
+    receivables01 numeric(14, 2) not null default 0,
+    receivables02 numeric(14, 2) not null default 0,
+    receivables03 numeric(14, 2) not null default 0,
+    receivables04 numeric(14, 2) not null default 0,
+    receivables05 numeric(14, 2) not null default 0,
+    receivables06 numeric(14, 2) not null default 0,
+    receivables07 numeric(14, 2) not null default 0,
+    receivables08 numeric(14, 2) not null default 0,
+    receivables09 numeric(14, 2) not null default 0,
+    receivables10 numeric(14, 2) not null default 0,
+    receivables11 numeric(14, 2) not null default 0,
+    receivables12 numeric(14, 2) not null default 0,
+    primary key (year, month, company_id)
+);
+
+-- The month-end figures of each customer; accountdate is the month's last day.
+create view "FrmReceivablesRept1" as
+    select r.year, r.month, (make_date(r.year::int, r.month::int, 1) + interval '1 month - 1 day')::date as accountdate,
+           r.company_id, c.company_name, r.cumtype, r.evaluate, r."creditLevel", r."CompanyType", r."empLast", r.manager, r.beat_name, r.sale_name, r.lastsale, r.tatolsale, r.lastreceivables, r.totalreceivables, r."badAccount", r.total, r.undistribution, r.unexpire, r.overdue0, r.overdue1, r.overdue2, r.overdue3, r.expiresum, r.curreceivables, r.curunreceivables, r.sale01, r.sale02, r.sale03, r.sale04, r.sale05, r.sale06, r.sale07, r.sale08, r.sale09, r.sale10, r.sale11, r.sale12, r.receivables01, r.receivables02, r.receivables03, r.receivables04, r.receivables05, r.receivables06, r.receivables07, r.receivables08, r.receivables09, r.receivables10, r.receivables11, r.receivables12
+    from receivable r join company c using (company_id)
+    order by r.year, r.month, r.company_id;
+
+create table receipt_analyse (
+    company_id  text primary key references company,
+    "OverdueType" text not null default '',
+    "SmallOverdueType" text not null default '',
+    "empLast" text not null default '',
+    "SalesManager" text not null default '',
+    "SalesArea" text not null default '',
+    "SalesMan" text not null default '',
+    "RecAccountDate" text not null default '',
+    "RecAccountLast" text not null default '',
+    "RecAccountLaster" text not null default '',
+    "CloseAccount" text not null default '',
+    "DangerousType" text not null default '',
+    "PreSaleSum" numeric(14, 2) not null default 0,
+    "SaleSum" numeric(14, 2) not null default 0,
+    "PreReceivablesSum" numeric(14, 2) not null default 0,
+    "ReceivablesSum" numeric(14, 2) not null default 0,
+    "badAccount" numeric(14, 2) not null default 0,
+    "TotalSum" numeric(14, 2) not null default 0,
+    undistribution numeric(14, 2) not null default 0,
+    unexpire numeric(14, 2) not null default 0,
+    overdue0 numeric(14, 2) not null default 0,
+    overdue1 numeric(14, 2) not null default 0,
+    overdue2 numeric(14, 2) not null default 0,
+    overdue3 numeric(14, 2) not null default 0,
+    "OverdeSum" numeric(14, 2) not null default 0,
+    curreceivables numeric(14, 2) not null default 0,
+    curunreceivables numeric(14, 2) not null default 0,
+    sale01 numeric(14, 2) not null default 0,
+    sale02 numeric(14, 2) not null default 0,
+    sale03 numeric(14, 2) not null default 0,
+    sale04 numeric(14, 2) not null default 0,
+    sale05 numeric(14, 2) not null default 0,
+    sale06 numeric(14, 2) not null default 0,
+    sale07 numeric(14, 2) not null default 0,
+    sale08 numeric(14, 2) not null default 0,
+    sale09 numeric(14, 2) not null default 0,
+    sale10 numeric(14, 2) not null default 0,
+    sale11 numeric(14, 2) not null default 0,
+    sale12 numeric(14, 2) not null default 0,
+    receivables01 numeric(14, 2) not null default 0,
+    receivables02 numeric(14, 2) not null default 0,
+    receivables03 numeric(14, 2) not null default 0,
+    receivables04 numeric(14, 2) not null default 0,
+    receivables05 numeric(14, 2) not null default 0,
+    receivables06 numeric(14, 2) not null default 0,
+    receivables07 numeric(14, 2) not null default 0,
+    receivables08 numeric(14, 2) not null default 0,
+    receivables09 numeric(14, 2) not null default 0,
+    receivables10 numeric(14, 2) not null default 0,
+    receivables11 numeric(14, 2) not null default 0,
+    receivables12 numeric(14, 2) not null default 0
+);
+
+create view "FrmReceiptAnalyse" as
+    select a.company_id, c.company_name, a."OverdueType", a."SmallOverdueType", a."empLast", a."SalesManager", a."SalesArea", a."SalesMan", a."RecAccountDate", a."RecAccountLast", a."RecAccountLaster", a."CloseAccount", a."DangerousType", a."PreSaleSum", a."SaleSum", a."PreReceivablesSum", a."ReceivablesSum", a."badAccount", a."TotalSum", a.undistribution, a.unexpire, a.overdue0, a.overdue1, a.overdue2, a.overdue3, a."OverdeSum", a.curreceivables, a.curunreceivables, a.sale01, a.sale02, a.sale03, a.sale04, a.sale05, a.sale06, a.sale07, a.sale08, a.sale09, a.sale10, a.sale11, a.sale12, a.receivables01, a.receivables02, a.receivables03, a.receivables04, a.receivables05, a.receivables06, a.receivables07, a.receivables08, a.receivables09, a.receivables10, a.receivables11, a.receivables12
+    from receipt_analyse a join company c using (company_id)
+    order by a.company_id;
+
+create table invoice (
+    recid            serial primary key,
+    company_id       text not null references company,
+    saleareaname     text not null default '',
+    companygroupname text not null default '',
+    brand_id         text references brand,
+    sale_id          text references salesman,
+    "BankDate"       date,
+    "oriSum"         numeric(14, 2) not null default 0,
+    "otherSum"       numeric(14, 2) not null default 0,
+    "Amount"         numeric(14, 2),
+    "BankCertificate" text not null default '',
+    peigoodlno       text not null default '',
+    saplno           text not null default '',
+    solno            text not null default '',
+    sumoksendqty     integer not null default 0
+);
+
+create view "FrmInvoiceQuery" as
+    select i.company_id, c.company_name as company_na, i.saleareaname, i.companygroupname, b.brand_name, m.sale_name,
+           i."BankDate", i."oriSum", i."otherSum", i."Amount", i."BankCertificate", i.peigoodlno, i.saplno, i.solno, i.sumoksendqty
+    from invoice i join company c using (company_id) left join brand b using (brand_id) left join salesman m using (sale_id)
+    order by i.recid;
+
+create table check_account (
+    recid              serial primary key,
+    company_id         text not null references company,
+    "AccountDate"      date,
+    "AccountYearMonth" text not null,
+    filename           text not null default '',
+    "objFile"          bytea,
+    opdatetime         timestamp not null default now(),
+    status             text not null default ''
+);
+
+create view "FrmCheckAccount" as
+    select a.company_id, c.company_name, c.area_name, a."AccountDate", a."AccountYearMonth", a."objFile", a.filename,
+           a.recid, a.opdatetime, a.status
+    from check_account a join company c using (company_id)
+    order by a.recid;
+
+create table check_account_query (
+    recid       serial primary key,
+    company_id  text not null references company,
+    "dateNum"   text not null default '',
+    m1 numeric(14, 2), m2 numeric(14, 2), m3 numeric(14, 2), m4 numeric(14, 2), m5 numeric(14, 2), m6 numeric(14, 2),
+    "fromNum"   text not null default ''
+);
+
+create view "FrmCheckAccountQuery" as
+    select q.company_id as "customerID", c.company_name as "customerName", q."dateNum", q.m1, q.m2, q.m3, q.m4, q.m5, q.m6,
+           q."fromNum", q.recid
+    from check_account_query q join company c using (company_id)
+    order by q.recid;
+
+create table overdue_rule (
+    recid         serial primary key,
+    overdue_type  text not null,
+    overdue_days  integer not null,
+    overdue_money numeric(14, 2) not null
+);
+
+create function "FrmOverdueRule"() returns table ("OverdueType" text, "OverdueDays" int, "OverdueMoney" numeric, "Recid" int)
+language sql stable as $$
+    select overdue_type, overdue_days, overdue_money, recid from overdue_rule order by overdue_type, overdue_days
 $$;

@@ -59,11 +59,15 @@ namespace VELRANEX
         {
             Panel row = new Panel { Name = (string)tField.Attribute("Name"), Size = new Size(390, 28) };
             row.Controls.Add(new Label { Text = (string)tField.Attribute("Title"), Location = new Point(3, 6), Width = 90 });
-            if ((string)tField.Attribute("Kind") == "range")
+            string kind = (string)tField.Attribute("Kind");
+            if (kind == "range" || kind == "date")
             {
                 string format = (string)tField.Attribute("Format");
-                row.Controls.Add(new DateTimePicker { Name = "dateTimePicker1", Format = DateTimePickerFormat.Custom, CustomFormat = format, Location = new Point(95, 3), Width = 130 });
-                row.Controls.Add(new DateTimePicker { Name = "dateTimePicker2", Format = DateTimePickerFormat.Custom, CustomFormat = format, Location = new Point(240, 3), Width = 130 });
+                bool optional = (bool?)tField.Attribute("Optional") == true;
+                // An optional field counts only while its first picker is checked.
+                row.Controls.Add(new DateTimePicker { Name = "dateTimePicker1", Format = DateTimePickerFormat.Custom, CustomFormat = format, Location = new Point(95, 3), Width = 130, ShowCheckBox = optional, Checked = !optional });
+                if (kind == "range")
+                    row.Controls.Add(new DateTimePicker { Name = "dateTimePicker2", Format = DateTimePickerFormat.Custom, CustomFormat = format, Location = new Point(240, 3), Width = 130 });
             }
             else
             {
@@ -79,11 +83,14 @@ namespace VELRANEX
             {
                 string name = (string)field.Attribute("Name");
                 Control row = tableLayoutPanel1.Controls[name];
-                if ((string)field.Attribute("Kind") == "range")
+                DateTimePicker start = row.Controls["dateTimePicker1"] as DateTimePicker;
+                if (start != null)
                 {
-                    string format = (string)field.Attribute("Format");
-                    condition.Condlist.Add(new SeekConditionParament(name, ">=", ((DateTimePicker)row.Controls["dateTimePicker1"]).Value.ToString(format)));
-                    condition.Condlist.Add(new SeekConditionParament(name, "<=", ((DateTimePicker)row.Controls["dateTimePicker2"]).Value.ToString(format)));
+                    if (start.ShowCheckBox && !start.Checked) continue;
+                    DateTimePicker end = row.Controls["dateTimePicker2"] as DateTimePicker;
+                    condition.Condlist.Add(new SeekConditionParament(name, end == null ? (string)field.Attribute("Operator") ?? "=" : ">=", start.Value.ToString(start.CustomFormat)));
+                    if (end != null)
+                        condition.Condlist.Add(new SeekConditionParament(name, "<=", end.Value.ToString(end.CustomFormat)));
                 }
                 else if (row.Controls["textBox1"].Text.Trim() != "")
                 {

@@ -21,6 +21,13 @@ namespace VELRANEX.Tests
             return conn;
         }
 
+        /// <summary>Empties every table, so a test starts from the rows it makes.</summary>
+        public static void Reset()
+        {
+            var tables = Query("select string_agg(quote_ident(tablename), ', ') from pg_tables where schemaname = 'public'").Rows[0][0];
+            Exec("truncate " + tables + " restart identity cascade");
+        }
+
         public static void Exec(string sql, params object[] args)
         {
             using (var conn = Open()) Command(conn, sql, args).ExecuteNonQuery();

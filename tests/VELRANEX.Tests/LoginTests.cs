@@ -9,7 +9,8 @@ namespace VELRANEX.Tests
         [Fact]
         public void KnownUserSignsInWithTypeAndDepartment()
         {
-            Db.Exec("delete from users; insert into users (user_id, user_type, user_dept) values ('u9', '业务', '销售部')");
+            Db.Reset();
+            Db.Exec("insert into users (user_id, user_type, user_dept) values ('u9', '业务', '销售部')");
             using (var login = Ui.Open(new frmLogin()))
             {
                 Ui.Find<TextBox>(login, "txtUserId").Text = "u9";
@@ -22,7 +23,7 @@ namespace VELRANEX.Tests
         [Fact]
         public void EmptyOrUnknownUserIsRefusedAndCancelEnds()
         {
-            Db.Exec("delete from users");
+            Db.Reset();
             using (var login = Ui.Open(new frmLogin()))
             {
                 Ui.Click(login, "btnOK");

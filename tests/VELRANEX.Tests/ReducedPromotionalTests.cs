@@ -14,8 +14,8 @@ namespace VELRANEX.Tests
 
         public ReducedPromotionalTests()
         {
-            Db.Exec(@"delete from reduced_promotional; delete from company;
-                      insert into company values ('1001', '甲公司'), ('1002', '乙公司');
+            Db.Reset();
+            Db.Exec(@"insert into company values ('1001', '甲公司'), ('1002', '乙公司');
                       insert into reduced_promotional (company_id, promotion_name, money1, money2, money3, memo)
                       values ('1001', '春节', 100, 30, 70, '首批'), ('1002', '中秋', 50, 0, 50, '')");
             form = Ui.Open(new FrmReducedPromotional());
