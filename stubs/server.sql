@@ -474,3 +474,14 @@ create function "FrmOverdueRule"() returns table ("OverdueType" text, "OverdueDa
 language sql stable as $$
     select overdue_type, overdue_days, overdue_money, recid from overdue_rule order by overdue_type, overdue_days
 $$;
+
+-- The editable figures of one customer's month: bad debts, evaluation, credit level, type, last employee.
+create function "EditReceivablesRept1"(r json) returns table (company_id text)
+language sql as $$
+    update receivable
+    set "badAccount" = coalesce(nullif(r->>'badAccount', '')::numeric, 0), evaluate = coalesce(r->>'evaluate', ''),
+        "creditLevel" = coalesce(r->>'creditLevel', ''), "CompanyType" = coalesce(r->>'CompanyType', ''),
+        "empLast" = coalesce(r->>'empLast', '')
+    where year = r->>'year' and month = r->>'month' and receivable.company_id = r->>'company_id'
+    returning receivable.company_id
+$$;

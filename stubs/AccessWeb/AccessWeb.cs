@@ -58,7 +58,8 @@ namespace AccessWeb
                 DataTable columns = Fill(new NpgsqlCommand("select * from " + source + " limit 0", conn), tName).Tables[0];
                 var cmd = new NpgsqlCommand("", conn);
                 var where = new List<string>();
-                foreach (SeekConditionParament p in tConditions.SelectMany(c => c.Condlist))
+                // "全部" (all) filters nothing.
+                foreach (SeekConditionParament p in tConditions.SelectMany(c => c.Condlist).Where(p => p.Value != "全部"))
                 {
                     if (!columns.Columns.Contains(p.Fieldname))
                         throw new Exception("字段不存在：" + p.Fieldname);
