@@ -408,6 +408,8 @@ create view "FrmReceiptAnalyse" as
     from receipt_analyse a join company c using (company_id)
     order by a.company_id;
 
+-- Shipments billed to customers, with the funds received against them; each shipment's lines
+-- carry the billed quantities and amounts.
 create table invoice (
     recid            serial primary key,
     company_id       text not null references company,
@@ -418,19 +420,42 @@ create table invoice (
     "BankDate"       date,
     "oriSum"         numeric(14, 2) not null default 0,
     "otherSum"       numeric(14, 2) not null default 0,
-    "Amount"         numeric(14, 2),
     "BankCertificate" text not null default '',
     peigoodlno       text not null default '',
     saplno           text not null default '',
-    solno            text not null default '',
-    sumoksendqty     integer not null default 0
+    solno            text not null default ''
 );
 
+create table invoice_line (
+    recid           serial primary key,
+    invoice_id      int not null references invoice,
+    "Material"      text not null default '',
+    modelm          text not null default '',
+    colors          text not null default '',
+    prodseries_name text not null default '',
+    "INV_QTY"       integer not null default 0,
+    "SUM1"          numeric(14, 2) not null default 0,
+    "NET_VALUE"     numeric(14, 2) not null default 0
+);
+
+-- Billing (the lines' net value and quantity) beside the funds received for each shipment.
 create view "FrmInvoiceQuery" as
     select i.company_id, c.company_name as company_na, i.saleareaname, i.companygroupname, b.brand_name, m.sale_name,
-           i."BankDate", i."oriSum", i."otherSum", i."Amount", i."BankCertificate", i.peigoodlno, i.saplno, i.solno, i.sumoksendqty
+           i."BankDate", i."oriSum", i."otherSum", l.amount as "Amount", i."BankCertificate", i.peigoodlno, i.saplno, i.solno,
+           coalesce(l.qty, 0) as sumoksendqty
     from invoice i join company c using (company_id) left join brand b using (brand_id) left join salesman m using (sale_id)
+    left join (select invoice_id, sum("INV_QTY") as qty, sum("NET_VALUE") as amount from invoice_line group by 1) l on l.invoice_id = i.recid
     order by i.recid;
+
+-- The lines of a shipment, by its SAP number, or by peigoodlno for a shipment that has none.
+create function "FrmInvoiceQueryDetail"(no text)
+returns table ("Material" text, modelm text, colors text, prodseries_name text, "INV_QTY" int, "SUM1" numeric, "NET_VALUE" numeric)
+language sql stable as $$
+    select l."Material", l.modelm, l.colors, l.prodseries_name, l."INV_QTY", l."SUM1", l."NET_VALUE"
+    from invoice_line l join invoice i on i.recid = l.invoice_id
+    where i.saplno = no or (i.saplno = '' and i.peigoodlno = no)
+    order by l.recid
+$$;
 
 create table check_account (
     recid              serial primary key,

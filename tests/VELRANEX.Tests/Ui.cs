@@ -68,6 +68,10 @@ namespace VELRANEX.Tests
 
         public static void Click(Control c, string name) => Find<Button>(c, name).PerformClick();
 
+        /// <summary>Raises an event of a control as its On... method does, e.g. "OnDoubleClick".</summary>
+        public static void Raise(Control c, string method) =>
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+
         public static void Pump(Func<bool> until, int timeoutMs = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
