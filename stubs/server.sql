@@ -479,7 +479,8 @@ create table check_account_query (
     company_id  text not null references company,
     "dateNum"   text not null default '',
     m1 numeric(14, 2), m2 numeric(14, 2), m3 numeric(14, 2), m4 numeric(14, 2), m5 numeric(14, 2), m6 numeric(14, 2),
-    "fromNum"   text not null default ''
+    "fromNum"   text not null default '',
+    unique (company_id, "dateNum")
 );
 
 create view "FrmCheckAccountQuery" as
@@ -487,6 +488,22 @@ create view "FrmCheckAccountQuery" as
            q."fromNum", q.recid
     from check_account_query q join company c using (company_id)
     order by q.recid;
+
+-- The customer's confirmed amounts of one statement (customer and dateNum).
+create function "editCheckAccountQuery"(r json) returns table (recid int)
+language plpgsql as $$
+begin
+    return query
+    update check_account_query q
+    set m1 = (r->>'m1')::numeric, m2 = (r->>'m2')::numeric, m3 = (r->>'m3')::numeric,
+        m4 = (r->>'m4')::numeric, m5 = (r->>'m5')::numeric, m6 = (r->>'m6')::numeric
+    where q.company_id = r->>'customerID' and q."dateNum" = r->>'dateNum'
+    returning q.recid;
+    if not found then
+        raise exception '对账单不存在：% %', r->>'customerID', r->>'dateNum';
+    end if;
+end
+$$;
 
 create table overdue_rule (
     recid         serial primary key,
