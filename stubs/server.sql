@@ -474,6 +474,40 @@ create view "FrmCheckAccount" as
     from check_account a join company c using (company_id)
     order by a.recid;
 
+-- A statement file of a customer's month; the file's bytes come base64 in the json.
+create function "AddCheckAccout"(r json) returns table ("Company_Id" text, opdatetime timestamp, "Recid" int)
+language sql as $$
+    insert into check_account (company_id, "AccountDate", "AccountYearMonth", filename, "objFile")
+    values (r->>'CompanyId', (r->>'AccountDate')::date, to_char((r->>'AccountDate')::date, 'YYYY-MM'), r->>'filename',
+            decode(r->>'objFile', 'base64'))
+    returning company_id, opdatetime, recid
+$$;
+
+create function "CheckAccoutFileDown"(name text) returns table ("objFile" bytea)
+language sql stable as $$
+    select "objFile" from check_account where filename = name order by recid desc limit 1
+$$;
+
+create function "DelCheckAccout"(r json) returns table (recid int)
+language sql as $$
+    delete from check_account a where a.recid = (r->>'recid')::int returning a.recid
+$$;
+
+-- Otype 4: finance audits the file; Otype 2: an audited file waits for its mail.
+create function "EditCheckAccout"(r json) returns table (status text)
+language plpgsql as $$
+begin
+    return query
+    update check_account a
+    set status = case r->>'Otype' when '4' then '财务已审核' when '2' then '邮件待发送' else a.status end, opdatetime = now()
+    where a.company_id = r->>'CompanyId' and a.filename = r->>'filename'
+    returning a.status;
+    if not found then
+        raise exception '档案不存在：%', r->>'filename';
+    end if;
+end
+$$;
+
 create table check_account_query (
     recid       serial primary key,
     company_id  text not null references company,

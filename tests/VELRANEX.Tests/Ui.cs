@@ -28,14 +28,21 @@ namespace VELRANEX.Tests
             timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                // A dialog shown again (a reused file dialog) is answered again.
+                handled.RemoveWhere(f => !f.Visible);
                 Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
                 if (modal == null) return;
                 handled.Add(modal);
                 string text = MessageText(modal);
                 if (text != null) Messages.Add(text);
                 Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : f => Press(f, text != null ? DialogResult.OK : DialogResult.Cancel);
-                // Posted, so that the boxes the answer itself opens are answered too.
-                modal.BeginInvoke(answer, modal);
+                // Posted, so that the boxes the answer itself opens are answered too. An answer that
+                // fails is told in Messages and its form closed, so no test waits on it.
+                modal.BeginInvoke((Action)(() =>
+                {
+                    try { answer(modal); }
+                    catch (Exception ex) { Messages.Add("answer failed: " + ex.Message); if (modal.Visible) Press(modal, DialogResult.Cancel); }
+                }));
             };
             timer.Start();
         }
