@@ -16,7 +16,8 @@ namespace VELRANEX.Tests
         public CheckAccountTests()
         {
             Db.Reset();
-            Db.Exec("insert into company values ('1001', '甲公司'), ('1002', '乙公司')");
+            Db.Exec(@"insert into company values ('1001', '甲公司'), ('1002', '乙公司');
+                      insert into check_account (company_id, ""AccountYearMonth"", filename) values ('1001', '2020-01', 'old.pdf')");
             Directory.CreateDirectory(folder);
             Pubvar.pUserType = "财务";
             form = Ui.Open(new FrmCheckAccount());
@@ -52,7 +53,7 @@ namespace VELRANEX.Tests
             byte[] pdf = { 37, 80, 68, 70, 0, 1, 2, 255 };
             Upload(MakeFile("1002-2024-乙公司.pdf", pdf));
             Assert.Equal(new[] { "请选择要上传的文件！", "文件不存在！", "上傳成功！" }, Ui.Messages);
-            var stored = Db.Query(@"select company_id, ""AccountYearMonth"", ""objFile"" from check_account");
+            var stored = Db.Query(@"select company_id, ""AccountYearMonth"", ""objFile"" from check_account where filename <> 'old.pdf'");
             Assert.Equal(new object[] { "1002", DateTime.Today.AddMonths(-1).ToString("yyyy-MM"), pdf }, stored.Rows[0].ItemArray);
             Assert.Equal("1002", grid.Rows.Cast<DataGridViewRow>().Single().Cells["company_id"].Value);
 
@@ -79,7 +80,7 @@ namespace VELRANEX.Tests
             Ui.ThenPress(DialogResult.Yes);
             Ui.Click(form, "toolButtonDelete1");
             Assert.Equal(new[] { "上傳成功！", "上傳成功！", "请选择一条要删除的记录 !", "单次只能选择一条记录做删除操作 !", "确定要删除吗？", "删除成功" }, Ui.Messages);
-            Assert.Equal("1001-a.xlsx", Db.Query("select filename from check_account").Rows.Cast<System.Data.DataRow>().Single()[0]);
+            Assert.Equal("1001-a.xlsx", Db.Query("select filename from check_account where filename <> 'old.pdf'").Rows.Cast<System.Data.DataRow>().Single()[0]);
             form.Dispose();
         }
 
@@ -91,10 +92,10 @@ namespace VELRANEX.Tests
             Ui.Click(form, "toolButtonEdit2");
             Ui.ThenPress(DialogResult.Yes);
             Ui.Click(form, "toolButtonEdit3");
-            Assert.Equal("财务已审核", Db.Query("select status from check_account").Rows[0][0]);
+            Assert.Equal("财务已审核", Db.Query("select status from check_account where filename <> 'old.pdf'").Rows[0][0]);
             Ui.Click(form, "toolButtonEdit2");
             Assert.Equal(new[] { "上傳成功！", "财务已审核过的档案才能做此操作 ！", "请确认是否要审核这份文档", "审核成功", "操作成功" }, Ui.Messages);
-            Assert.Equal("邮件待发送", Db.Query("select status from check_account").Rows[0][0]);
+            Assert.Equal("邮件待发送", Db.Query("select status from check_account where filename <> 'old.pdf'").Rows[0][0]);
             Assert.Equal("邮件待发送", grid.Rows[0].Cells["status"].Value);
             form.Dispose();
         }

@@ -37,6 +37,23 @@ namespace VELRANEX.Tests
         }
 
         [Fact]
+        public void FindAndExportWorkOnTheReport()
+        {
+            Ui.Then(d => { Ui.Find<TextBox>(d, "textBox1").Text = "乙公"; Ui.Click(d, "buttonOK"); });
+            Ui.Click(form, "toolButtonFind1");
+            Assert.Equal("1002", grid.CurrentRow.Cells["company_id"].Value);
+            string path = System.IO.Path.GetTempFileName() + ".xls";
+            Ui.ThenFile(path);
+            Ui.Click(form, "toolButtonOutput1");
+            using (var stream = System.IO.File.OpenRead(path))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                Assert.Equal("总计", sheet.GetRow(3).Cells.Select(c => c.ToString()).First(v => v == "总计"));
+            }
+            form.Dispose();
+        }
+
+        [Fact]
         public void SaveSendsOnlyTheEditedRowsAndRefusesNonNumbers()
         {
             Ui.Click(form, "toolButtonEdit1");
