@@ -401,6 +401,9 @@ create table receipt_analyse (
     receivables10 numeric(14, 2) not null default 0,
     receivables11 numeric(14, 2) not null default 0,
     receivables12 numeric(14, 2) not null default 0
+,
+    is_overdue_cust     boolean not null default false,
+    is_rec_account_file boolean not null default false
 );
 
 create view "FrmReceiptAnalyse" as
@@ -539,9 +542,183 @@ begin
 end
 $$;
 
+-- The keys of an imported row, lower-cased: the two imports spell the same columns differently.
+create function lower_keys(r json) returns jsonb
+language sql immutable as $$ select coalesce(jsonb_object_agg(lower(key), value), '{}') from json_each(r) $$;
+
+-- A customer's account basic data, replacing what it had.
+create function "AddAccountBasic"(r json) returns table (company_id text)
+language sql as $$
+    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", "PreSaleSum", sale01, sale02, sale03, sale04, sale05, sale06, sale07, sale08, sale09, sale10, sale11, sale12, "SaleSum", "PreReceivablesSum", receivables01, receivables02, receivables03, receivables04, receivables05, receivables06, receivables07, receivables08, receivables09, receivables10, receivables11, receivables12, "ReceivablesSum", "badAccount", "TotalSum", "RecAccountDate", "RecAccountLast", "RecAccountLaster", undistribution, unexpire, overdue0, overdue1, overdue2, overdue3, "OverdeSum", curreceivables, is_overdue_cust, is_rec_account_file, "CloseAccount", "DangerousType")
+    select k->>'company_id',
+            coalesce(k->>'overduetype', ''),
+            coalesce(k->>'smalloverduetype', ''),
+            coalesce(nullif(k->>'presalesum', '')::numeric, 0),
+            coalesce(nullif(k->>'sale01', '')::numeric, 0),
+            coalesce(nullif(k->>'sale02', '')::numeric, 0),
+            coalesce(nullif(k->>'sale03', '')::numeric, 0),
+            coalesce(nullif(k->>'sale04', '')::numeric, 0),
+            coalesce(nullif(k->>'sale05', '')::numeric, 0),
+            coalesce(nullif(k->>'sale06', '')::numeric, 0),
+            coalesce(nullif(k->>'sale07', '')::numeric, 0),
+            coalesce(nullif(k->>'sale08', '')::numeric, 0),
+            coalesce(nullif(k->>'sale09', '')::numeric, 0),
+            coalesce(nullif(k->>'sale10', '')::numeric, 0),
+            coalesce(nullif(k->>'sale11', '')::numeric, 0),
+            coalesce(nullif(k->>'sale12', '')::numeric, 0),
+            coalesce(nullif(k->>'salesum', '')::numeric, 0),
+            coalesce(nullif(k->>'prereceivablessum', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables01', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables02', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables03', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables04', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables05', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables06', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables07', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables08', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables09', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables10', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables11', '')::numeric, 0),
+            coalesce(nullif(k->>'receivables12', '')::numeric, 0),
+            coalesce(nullif(k->>'receivablessum', '')::numeric, 0),
+            coalesce(nullif(k->>'badaccount', '')::numeric, 0),
+            coalesce(nullif(k->>'totalsum', '')::numeric, 0),
+            coalesce(k->>'recaccountdate', ''),
+            coalesce(k->>'recaccountlast', ''),
+            coalesce(k->>'recaccountlaster', ''),
+            coalesce(nullif(k->>'undistribution', '')::numeric, 0),
+            coalesce(nullif(k->>'unexpire', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue0', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue1', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue2', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue3', '')::numeric, 0),
+            coalesce(nullif(k->>'overduesum', '')::numeric, 0),
+            coalesce(nullif(k->>'curreceivables', '')::numeric, 0),
+            coalesce((k->>'isoverduecust')::boolean, false),
+            coalesce((k->>'isrecaccountfile')::boolean, false),
+            coalesce(k->>'closeaccount', ''),
+            coalesce(k->>'dangeroustype', '')
+    from lower_keys(r) k
+    on conflict (company_id) do update set
+        "OverdueType" = excluded."OverdueType",
+        "SmallOverdueType" = excluded."SmallOverdueType",
+        "PreSaleSum" = excluded."PreSaleSum",
+        sale01 = excluded.sale01,
+        sale02 = excluded.sale02,
+        sale03 = excluded.sale03,
+        sale04 = excluded.sale04,
+        sale05 = excluded.sale05,
+        sale06 = excluded.sale06,
+        sale07 = excluded.sale07,
+        sale08 = excluded.sale08,
+        sale09 = excluded.sale09,
+        sale10 = excluded.sale10,
+        sale11 = excluded.sale11,
+        sale12 = excluded.sale12,
+        "SaleSum" = excluded."SaleSum",
+        "PreReceivablesSum" = excluded."PreReceivablesSum",
+        receivables01 = excluded.receivables01,
+        receivables02 = excluded.receivables02,
+        receivables03 = excluded.receivables03,
+        receivables04 = excluded.receivables04,
+        receivables05 = excluded.receivables05,
+        receivables06 = excluded.receivables06,
+        receivables07 = excluded.receivables07,
+        receivables08 = excluded.receivables08,
+        receivables09 = excluded.receivables09,
+        receivables10 = excluded.receivables10,
+        receivables11 = excluded.receivables11,
+        receivables12 = excluded.receivables12,
+        "ReceivablesSum" = excluded."ReceivablesSum",
+        "badAccount" = excluded."badAccount",
+        "TotalSum" = excluded."TotalSum",
+        "RecAccountDate" = excluded."RecAccountDate",
+        "RecAccountLast" = excluded."RecAccountLast",
+        "RecAccountLaster" = excluded."RecAccountLaster",
+        undistribution = excluded.undistribution,
+        unexpire = excluded.unexpire,
+        overdue0 = excluded.overdue0,
+        overdue1 = excluded.overdue1,
+        overdue2 = excluded.overdue2,
+        overdue3 = excluded.overdue3,
+        "OverdeSum" = excluded."OverdeSum",
+        curreceivables = excluded.curreceivables,
+        is_overdue_cust = excluded.is_overdue_cust,
+        is_rec_account_file = excluded.is_rec_account_file,
+        "CloseAccount" = excluded."CloseAccount",
+        "DangerousType" = excluded."DangerousType"
+    returning a.company_id
+$$;
+
+-- This month's receipt of a customer and its overdue bands after the receipt.
+create function "EditCurreceivables"(r json) returns table (company_id text)
+language sql as $$
+    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", curreceivables, "RecAccountDate", "RecAccountLast", "RecAccountLaster", "CloseAccount", "DangerousType", is_rec_account_file, is_overdue_cust, overdue0, overdue1, overdue2, overdue3)
+    select k->>'company_id',
+            coalesce(k->>'overduetype', ''),
+            coalesce(k->>'smalloverduetype', ''),
+            coalesce(nullif(k->>'curreceivables', '')::numeric, 0),
+            coalesce(k->>'recaccountdate', ''),
+            coalesce(k->>'recaccountlast', ''),
+            coalesce(k->>'recaccountlaster', ''),
+            coalesce(k->>'closeaccount', ''),
+            coalesce(k->>'dangeroustype', ''),
+            coalesce((k->>'isrecaccountfile')::boolean, false),
+            coalesce((k->>'isoverduecust')::boolean, false),
+            coalesce(nullif(k->>'overdue0', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue1', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue2', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue3', '')::numeric, 0)
+    from lower_keys(r) k
+    on conflict (company_id) do update set
+        "OverdueType" = excluded."OverdueType",
+        "SmallOverdueType" = excluded."SmallOverdueType",
+        curreceivables = excluded.curreceivables,
+        "RecAccountDate" = excluded."RecAccountDate",
+        "RecAccountLast" = excluded."RecAccountLast",
+        "RecAccountLaster" = excluded."RecAccountLaster",
+        "CloseAccount" = excluded."CloseAccount",
+        "DangerousType" = excluded."DangerousType",
+        is_rec_account_file = excluded.is_rec_account_file,
+        is_overdue_cust = excluded.is_overdue_cust,
+        overdue0 = excluded.overdue0,
+        overdue1 = excluded.overdue1,
+        overdue2 = excluded.overdue2,
+        overdue3 = excluded.overdue3
+    returning a.company_id
+$$;
+
+-- The customer's overdue bands before this month's receipt.
+create function "GetCustOverDue"(id text) returns table (overdue0 numeric, overdue1 numeric, overdue2 numeric, overdue3 numeric)
+language sql stable as $$
+    select overdue0, overdue1, overdue2, overdue3 from receipt_analyse where company_id = id
+$$;
+
+-- The dictionary of named values by type, such as the customer overdue types (客户逾期类型).
+create table dictionary (
+    para_type text not null,
+    dic_name  text not null,
+    primary key (para_type, dic_name)
+);
+
+create view "FrmOverdueRuleEdit" as
+    select para_type as "ParaType", dic_name as "DicName" from dictionary order by para_type, dic_name;
+
+create view "FrmOverdueTypeEdit" as
+    select para_type as "ParaType", dic_name as "DicName" from dictionary order by para_type, dic_name;
+
+-- A customer's overdue type.
+create function "editCustOverdueType"(r json) returns table ("Result" boolean)
+language sql as $$
+    insert into receipt_analyse as a (company_id, "OverdueType") values (r->>'Company_id', r->>'OverdueType')
+    on conflict (company_id) do update set "OverdueType" = excluded."OverdueType"
+    returning true
+$$;
+
+-- One rule for each overdue type: the days and amount past which a customer is overdue.
 create table overdue_rule (
     recid         serial primary key,
-    overdue_type  text not null,
+    overdue_type  text not null unique,
     overdue_days  integer not null,
     overdue_money numeric(14, 2) not null
 );
@@ -560,4 +737,29 @@ language sql as $$
         "empLast" = coalesce(r->>'empLast', '')
     where year = r->>'year' and month = r->>'month' and receivable.company_id = r->>'company_id'
     returning receivable.company_id
+$$;
+
+create function "AddOverdueRule"(r json) returns table ("OverdueType" text, "OverdueDays" int, "OverdueMoney" numeric, "Recid" int)
+language plpgsql as $$
+begin
+    return query
+    insert into overdue_rule as o (overdue_type, overdue_days, overdue_money)
+    values (r->>'OverdueType', (r->>'OverdueDays')::int, (r->>'OverdueMoney')::numeric)
+    returning o.overdue_type, o.overdue_days, o.overdue_money, o.recid;
+exception when unique_violation then
+    raise exception '逾期类型已有规则：%', r->>'OverdueType';
+end
+$$;
+
+create function "EditOverdueRule"(r json) returns table ("OverdueType" text, "OverdueDays" int, "OverdueMoney" numeric, "Recid" int)
+language sql as $$
+    update overdue_rule o set overdue_days = (r->>'OverdueDays')::int, overdue_money = (r->>'OverdueMoney')::numeric
+    where o.overdue_type = r->>'OverdueType'
+    returning o.overdue_type, o.overdue_days, o.overdue_money, o.recid
+$$;
+
+create function "DelOverdueRule"(r json) returns table ("Result" boolean)
+language sql as $$
+    with d as (delete from overdue_rule where overdue_type = r->>'OverdueType' returning 1)
+    select exists (select 1 from d)
 $$;
