@@ -46,20 +46,21 @@ namespace AccessWeb
         /// </summary>
         public DataSet DownLoadDatasForFilter(ModeName tMode, string tName, List<SeekCondition> tConditions, LoadState tLoadState)
         {
+            // "全部" (all) filters nothing.
+            var entries = tConditions.SelectMany(c => c.Condlist).Where(p => p.Value != "全部").ToList();
             return Run(tName, conn =>
             {
                 if (TakesConditions(conn, tName))
                 {
                     var call = new NpgsqlCommand("select * from " + Quote(tName) + "(@conditions)", conn);
-                    call.Parameters.Add(new NpgsqlParameter("@conditions", NpgsqlDbType.Json) { Value = JsonConvert.SerializeObject(tConditions.SelectMany(c => c.Condlist)) });
+                    call.Parameters.Add(new NpgsqlParameter("@conditions", NpgsqlDbType.Json) { Value = JsonConvert.SerializeObject(entries) });
                     return Fill(call, tName);
                 }
                 string source = IsRelation(conn, tName) ? Quote(tName) : Quote(tName) + "()";
                 DataTable columns = Fill(new NpgsqlCommand("select * from " + source + " limit 0", conn), tName).Tables[0];
                 var cmd = new NpgsqlCommand("", conn);
                 var where = new List<string>();
-                // "全部" (all) filters nothing.
-                foreach (SeekConditionParament p in tConditions.SelectMany(c => c.Condlist).Where(p => p.Value != "全部"))
+                foreach (SeekConditionParament p in entries)
                 {
                     if (!columns.Columns.Contains(p.Fieldname))
                         throw new Exception("字段不存在：" + p.Fieldname);
