@@ -448,9 +448,11 @@ namespace VELRANEX
             if (loadtag)
             {
                 // M6 is always M2+M3+M4+M5 once loaded; an empty band counts as 0. Example: 100 +
-                // 50.5 + "" + 20 gives "170.5". A non-numeric band makes decimal.Parse throw
-                // inside the TextChanged handler, where nothing catches it.
-                this.m6.Text = string.Format("{0}", decimal.Parse(m2.Text == "" ? "0" : m2.Text) + decimal.Parse(m3.Text == "" ? "0" : m3.Text) + decimal.Parse(m4.Text == "" ? "0" : m4.Text) + decimal.Parse(m5.Text == "" ? "0" : m5.Text));
+                // 50.5 + "" + 20 gives "170.5". While a band does not hold a number, M6 stays as
+                // it is and the save's check reports it.
+                decimal t2, t3, t4, t5;
+                if (decimal.TryParse(m2.Text == "" ? "0" : m2.Text, out t2) && decimal.TryParse(m3.Text == "" ? "0" : m3.Text, out t3) && decimal.TryParse(m4.Text == "" ? "0" : m4.Text, out t4) && decimal.TryParse(m5.Text == "" ? "0" : m5.Text, out t5))
+                    this.m6.Text = string.Format("{0}", t2 + t3 + t4 + t5);
             }
         }
 

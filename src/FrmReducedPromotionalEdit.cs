@@ -208,8 +208,11 @@ namespace VELRANEX
             if (loadtag)
             {
                 // An empty field counts as 0, e.g. m1 "100" and m2 "30.5" give m3 "69.5".
-                // Non-numeric text makes decimal.Parse throw.
-                m3.Text = string.Format("{0}", (decimal.Parse(m1.Text.Trim() == "" ? "0" : m1.Text.Trim()) - decimal.Parse(m2.Text.Trim() == "" ? "0" : m2.Text.Trim())));
+                // While a field does not hold a number, m3 stays as it is and the save's check
+                // reports it.
+                decimal tm1, tm2;
+                if (decimal.TryParse(m1.Text.Trim() == "" ? "0" : m1.Text.Trim(), out tm1) && decimal.TryParse(m2.Text.Trim() == "" ? "0" : m2.Text.Trim(), out tm2))
+                    m3.Text = string.Format("{0}", tm1 - tm2);
             }
         }
 

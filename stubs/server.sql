@@ -161,11 +161,12 @@ language sql stable as $$
     order by 1, 2, 4, 6
 $$;
 
--- A yyyy-MM range, both ends inclusive, as yyyyMM bounds with the end exclusive.
+-- A month range, both ends inclusive (its end a yyyy-MM-dd in the end month), as yyyyMM bounds with
+-- the end exclusive.
 create function month_bounds(c json, field text, out lo text, out hi text)
 language sql immutable as $$
     select replace(cond(c, field, '>='), '-', ''),
-           to_char((cond(c, field, '<=') || '-01')::date + interval '1 month', 'YYYYMM')
+           to_char((left(cond(c, field, '<='), 7) || '-01')::date + interval '1 month', 'YYYYMM')
 $$;
 
 create function "FrmSale"() returns table (sale_id text, sale_name text)

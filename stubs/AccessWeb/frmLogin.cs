@@ -24,6 +24,7 @@ namespace AccessWeb
             AcceptButton = btnOK;
             CancelButton = btnCancel;
             btnOK.Click += btnOK_Click;
+            btnCancel.Click += (s, e) => Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace VELRANEX
 {
-    public class FrmDateExpExcelNpoi : Form
+    public class FrmDateExpExcelNpoi : formBase
     {
         private readonly DataTable table;
         private readonly string title;

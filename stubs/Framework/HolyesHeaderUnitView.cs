@@ -51,6 +51,17 @@ namespace VELRANEX
             }
         }
 
+        /// <summary>
+        /// 栏位的标题连同其上各层的文字，如 "暴龙 预算"
+        /// </summary>
+        public string GroupedHeaderText(DataGridViewColumn tColumn)
+        {
+            if (tColumn.Index >= leaves.Count) return tColumn.HeaderText;
+            var texts = new List<string>();
+            for (TreeNode node = leaves[tColumn.Index]; node != null; node = node.Parent) texts.Insert(0, node.Text);
+            return string.Join(" ", texts);
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);

@@ -17,6 +17,15 @@ namespace VELRANEX
         }
 
         /// <summary>
+        /// 只在 Dispose() 时释放；未释放而被回收的窗体什么也不做，因为 Mono 的 Form 此时仍会处理
+        /// Owner 与版面（.NET Framework 的不会）
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// 输入查找内容，移到其后第一笔含有该内容的资料
         /// </summary>
         public void FindRecno(Form tForm, DataGridView tGrid)
@@ -50,7 +59,7 @@ namespace VELRANEX
         }
 
         /// <summary>
-        /// 询问文件名，把表格中可见的栏位与资料写入 .xls
+        /// 询问文件名，把表格中可见的栏位与资料写入 .xls：分组表头的栏位标题带其各层文字，非数值照表格所示
         /// </summary>
         public void ToExcel(string tUserType, string tUser, DataGridView tGrid, string tTitle)
         {
@@ -59,8 +68,8 @@ namespace VELRANEX
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 var columns = tGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
                 var rows = tGrid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow)
-                    .Select(r => columns.Select(c => r.Cells[c.Index].Value).ToArray());
-                WriteXls(dialog.FileName, tTitle, columns.Select(c => c.HeaderText).ToArray(), rows);
+                    .Select(r => columns.Select(c => r.Cells[c.Index]).Select(cell => IsNumber(cell.Value) ? cell.Value : cell.FormattedValue).ToArray());
+                WriteXls(dialog.FileName, tTitle, columns.Select(c => (tGrid as HolyesHeaderUnitView)?.GroupedHeaderText(c) ?? c.HeaderText).ToArray(), rows);
             }
             Pubvar.MyMsgbox("导出成功！");
         }
@@ -82,7 +91,7 @@ namespace VELRANEX
                 for (int i = 0; i < values.Length; i++)
                 {
                     object v = values[i];
-                    if (v is decimal || v is double || v is float || v is int || v is long || v is short)
+                    if (IsNumber(v))
                         row.CreateCell(i).SetCellValue(System.Convert.ToDouble(v));
                     else
                         row.CreateCell(i).SetCellValue(v == null ? "" : v.ToString());
@@ -90,6 +99,11 @@ namespace VELRANEX
             }
             using (FileStream fs = File.Create(tFileName))
                 book.Write(fs);
+        }
+
+        private static bool IsNumber(object v)
+        {
+            return v is decimal || v is double || v is float || v is int || v is long || v is short;
         }
     }
 }

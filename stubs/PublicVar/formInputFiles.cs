@@ -13,7 +13,7 @@ using VELRANEX;
 
 namespace PublicVar
 {
-    public class formInputFiles : Form
+    public class formInputFiles : formBase
     {
         public delegate string importRowHandler(DataGridViewRow row);
         public event importRowHandler importRow;

@@ -20,6 +20,7 @@ namespace VELRANEX.Tests
                 Ui.Find<Control>(form, "customerName").Controls["textBox1"].Text = "乙";
                 Ui.Click(form, "buttonOK");
                 Ui.Pump(() => grid.Rows.Count == 1);
+                string total = null;
                 Ui.Then(d =>
                 {
                     string[] boxes = { "m1", "m2", "m3", "m4", "m5", "m6" };
@@ -31,15 +32,16 @@ namespace VELRANEX.Tests
                         // m6 follows m2 to m5 as they are typed, so it is emptied again to reach its check.
                         if (box == "m5") Ui.Find<TextBox>(d, "m6").Text = "";
                     }
-                    Ui.Find<TextBox>(d, "m1").Text = "1.2.3";
+                    Ui.Find<TextBox>(d, "m2").Text = "-";
+                    total = Ui.Find<TextBox>(d, "m6").Text;
                     Ui.Click(d, "buttonSelect1");
-                    Ui.Find<TextBox>(d, "m1").Text = "1";
                     Ui.Find<TextBox>(d, "m2").Text = "20";
                     Ui.Click(d, "buttonSelect1");
                 });
                 Ui.Click(form, "toolButtonEdit1");
                 Assert.Equal(new[] { "期末总欠款金额不能为空！", "其中逾期1-30天不能为空！", "其中逾期31-60天不能为空！", "其中逾期61-90天不能为空！",
                                      "其中逾期90天以上不能为空！", "期末已到期应付金额合计不能为空！", "金额栏位中有无效的数值！" }, Ui.Messages.Take(7));
+                Assert.Equal("1", total);
                 var stored = Db.Query("select m1, m2, m6 from check_account_query where company_id = '1002'");
                 Assert.Equal(new object[] { 1m, 20m, 23m }, stored.Rows[0].ItemArray);
                 Assert.Equal(23m, grid.Rows[0].Cells["m6"].Value);

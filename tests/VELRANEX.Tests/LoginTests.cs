@@ -33,6 +33,7 @@ namespace VELRANEX.Tests
                 Assert.True(login.Visible);
                 Ui.Click(login, "btnCancel");
                 Assert.Equal(DialogResult.Cancel, login.DialogResult);
+                Assert.False(login.Visible);
             }
         }
     }

@@ -89,6 +89,7 @@ namespace VELRANEX.Tests
         [Fact]
         public void EditDialogRefusesIncompleteOrInvalidInput()
         {
+            string left = null;
             Ui.Then(d =>
             {
                 foreach (var (customer, promotion, m1, m2) in new[] { ("", "x", "1", "1"), ("1001", "", "1", "1"), ("1001", "x", "", "1"), ("1001", "x", "1", "") })
@@ -99,13 +100,15 @@ namespace VELRANEX.Tests
                 Fill(d, "9999", "x", "1", "1");
                 Ui.Click(d, "buttonSelect1");
                 Fill(d, "1001", "x", "1", "1");
-                try { Ui.Find<TextBox>(d, "m2").Text = "1.2.3"; } catch (FormatException) { }
+                Ui.Find<TextBox>(d, "m2").Text = "1.2.";
+                left = Ui.Find<TextBox>(d, "m3").Text;
                 Ui.Click(d, "buttonSelect1");
                 Ui.Click(d, "buttonEsc1");
             });
             Ui.Click(form, "toolButtonNew1");
             Assert.Equal(new[] { "客户编号不能为空！", "促销名称不能为空！", "应抵减金额不能为空！", "已抵减金额不能为空！", "客户编号在系统中不存在！" }, Ui.Messages.Take(5));
             Assert.StartsWith("金额栏位中有无效的数值字符！", Ui.Messages[5]);
+            Assert.Equal("0", left);
             Assert.Equal(2L, Db.Query("select count(*) from reduced_promotional").Rows[0][0]);
             form.Dispose();
         }

@@ -45,6 +45,16 @@ namespace VELRANEX.Tests
 
         static object[] Cells(DataGridViewRow row, params string[] columns) => columns.Select(c => row.Cells[c].Value).ToArray();
 
+        /// <summary>Exports the report and reads back the row of the file as text.</summary>
+        static string[] ExportedRow(Form form, int row)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            Ui.ThenFile(path);
+            Ui.Click(form, "toolButtonOutput1");
+            using (var stream = System.IO.File.OpenRead(path))
+                return new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0).GetRow(row).Cells.Select(c => c.ToString()).ToArray();
+        }
+
         [Fact]
         public void BrandSaleRankListsCompaniesByAmountSold()
         {
@@ -73,6 +83,7 @@ namespace VELRANEX.Tests
                 Ui.Click(form, "buttonOK");
                 Ui.Pump(() => grid.Rows.Count == 1);
                 Assert.Equal(new object[] { "SO3", "乙公司", "甲牌", 20 }, Cells(grid.Rows[0], "orderslno", "company_name", "brand_name", "orderqty"));
+                Assert.Equal("2024-05-02", ExportedRow(form, 1)[2]);
             }
         }
 
@@ -103,6 +114,8 @@ namespace VELRANEX.Tests
                              Cells(grid.Rows[2], "companygroupname", "sale_name", "itemname", "甲牌budget", "甲牌act", "甲牌rate", "乙牌budget", "乙牌act", "乙牌rate", "subtotalbudget", "subtotalact", "subtotalrate"));
                 Assert.Equal(new object[] { "金额", 1100, 1000m, "90.91%", 1700m, 1500m, "88.24%" },
                              Cells(grid.Rows[3], "itemname", "甲牌budget", "甲牌act", "甲牌rate", "subtotalbudget", "subtotalact", "subtotalrate"));
+                Assert.Equal(new[] { "渠道", "销售区域", "销售人员", "类别", "小计 预算", "小计 实际", "小计 进度", "甲牌 预算", "甲牌 实际", "甲牌 进度", "乙牌 预算", "乙牌 实际", "乙牌 进度" },
+                             ExportedRow(form, 0));
             }
         }
 
@@ -159,7 +172,7 @@ namespace VELRANEX.Tests
                 Ui.Click(form, "toolButtonFilter1");
                 Control row = Ui.Find<Control>(form, "saleyearmonth");
                 ((DateTimePicker)row.Controls["dateTimePicker1"]).Value = month;
-                ((DateTimePicker)row.Controls["dateTimePicker2"]).Value = month.AddMonths(1);
+                ((DateTimePicker)row.Controls["dateTimePicker2"]).Value = month;
                 Ui.ThenPress(DialogResult.No);
                 Ui.Click(form, "buttonOK");
                 Ui.Pump(() => Ui.Messages.Count == 1);
