@@ -346,7 +346,9 @@ create table receivable (
 -- The month-end figures of each customer; accountdate is the month's last day.
 create view "FrmReceivablesRept1" as
     select r.year, r.month, (make_date(r.year::int, r.month::int, 1) + interval '1 month - 1 day')::date as accountdate,
-           r.company_id, c.company_name, r.cumtype, r.evaluate, r."creditLevel", r."CompanyType", r."empLast", r.manager, r.beat_name, r.sale_name, r.lastsale, r.tatolsale, r.lastreceivables, r.totalreceivables, r."badAccount", r.total, r.undistribution, r.unexpire, r.overdue0, r.overdue1, r.overdue2, r.overdue3, r.expiresum, r.curreceivables, r.curunreceivables, r.sale01, r.sale02, r.sale03, r.sale04, r.sale05, r.sale06, r.sale07, r.sale08, r.sale09, r.sale10, r.sale11, r.sale12, r.receivables01, r.receivables02, r.receivables03, r.receivables04, r.receivables05, r.receivables06, r.receivables07, r.receivables08, r.receivables09, r.receivables10, r.receivables11, r.receivables12
+           r.company_id, c.company_name, r.cumtype, r.evaluate, r."creditLevel", r."CompanyType", r."empLast",
+           -- The manager as a comma-ended list item ("张三" as "张三,"), as the form's filter sends it.
+           regexp_replace(r.manager, '([^,])$', '\1,') as manager, r.beat_name, r.sale_name, r.lastsale, r.tatolsale, r.lastreceivables, r.totalreceivables, r."badAccount", r.total, r.undistribution, r.unexpire, r.overdue0, r.overdue1, r.overdue2, r.overdue3, r.expiresum, r.curreceivables, r.curunreceivables, r.sale01, r.sale02, r.sale03, r.sale04, r.sale05, r.sale06, r.sale07, r.sale08, r.sale09, r.sale10, r.sale11, r.sale12, r.receivables01, r.receivables02, r.receivables03, r.receivables04, r.receivables05, r.receivables06, r.receivables07, r.receivables08, r.receivables09, r.receivables10, r.receivables11, r.receivables12
     from receivable r join company c using (company_id)
     order by r.year, r.month, r.company_id;
 
@@ -442,13 +444,13 @@ create table invoice_line (
     "NET_VALUE"     numeric(14, 2) not null default 0
 );
 
--- Billing (the lines' net value and quantity) beside the funds received for each shipment.
+-- Billing (the lines' tax-inclusive amount and quantity) beside the funds received for each shipment.
 create view "FrmInvoiceQuery" as
     select i.company_id, c.company_name as company_na, i.saleareaname, i.companygroupname, b.brand_name, m.sale_name,
            i."BankDate", i."oriSum", i."otherSum", l.amount as "Amount", i."BankCertificate", i.peigoodlno, i.saplno, i.solno,
            coalesce(l.qty, 0) as sumoksendqty
     from invoice i join company c using (company_id) left join brand b using (brand_id) left join salesman m using (sale_id)
-    left join (select invoice_id, sum("INV_QTY") as qty, sum("NET_VALUE") as amount from invoice_line group by 1) l on l.invoice_id = i.recid
+    left join (select invoice_id, sum("INV_QTY") as qty, sum("SUM1") as amount from invoice_line group by 1) l on l.invoice_id = i.recid
     order by i.recid;
 
 -- The lines of a shipment, by its SAP number, or by peigoodlno for a shipment that has none.
@@ -487,9 +489,9 @@ language sql as $$
     returning company_id, opdatetime, recid
 $$;
 
-create function "CheckAccoutFileDown"(name text) returns table ("objFile" bytea)
+create function "CheckAccoutFileDown"(name text) returns table ("objFile" bytea, filename text)
 language sql stable as $$
-    select "objFile" from check_account where filename = name order by recid desc limit 1
+    select "objFile", filename from check_account where filename = name order by recid desc limit 1
 $$;
 
 create function "DelCheckAccout"(r json) returns table (recid int)

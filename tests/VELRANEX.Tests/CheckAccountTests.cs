@@ -121,6 +121,15 @@ namespace VELRANEX.Tests
             }
             Assert.Equal(pdf, File.ReadAllBytes(Path.Combine(folder, "got0.pdf")));
             Assert.Equal(new[] { "下载完成", "选择的档案还没有对应的PDF文档", "下载完成" }, Ui.Messages.Skip(3));
+
+            // 查看PDF writes the statement's PDF under its own name; opening it is the desktop's part,
+            // which this Mono refuses.
+            string viewed = Path.Combine(Directory.GetCurrentDirectory(), "1001-c.pdf");
+            File.Delete(viewed);
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            try { Ui.Click(form, "toolButtonFind3"); } catch (System.ComponentModel.Win32Exception) { }
+            Assert.Equal(pdf, File.ReadAllBytes(viewed));
             form.Dispose();
         }
     }

@@ -17,7 +17,7 @@ namespace VELRANEX.Tests
             Db.Reset();
             Db.Exec(@"insert into company values ('1001', '甲公司'), ('1002', '乙公司'), ('1003', '丙公司');
                       insert into receivable (year, month, company_id, manager, lastsale, overdue0, ""badAccount"") values
-                        (@p0, @p1, '1001', '张三,李四,', 100, 10, 1), (@p0, @p1, '1002', '张三,', 200, 20, 2), (@p0, @p1, '1003', '王五,', 400, 40, 4)",
+                        (@p0, @p1, '1001', '张三,李四,', 100, 10, 1), (@p0, @p1, '1002', '张三', 200, 20, 2), (@p0, @p1, '1003', '王五,', 400, 40, 4)",
                     last.ToString("yyyy"), last.ToString("MM"));
             form = Ui.Open(new FrmReceivablesRept1());
             grid = Ui.Find<DataGridView>(form, "DataGridView1");
