@@ -111,7 +111,9 @@ namespace VELRANEX
                 }
 
                 // gsv_Update.Tables[0] exists only after InitUpdateStruct has run in
-                // loadState1_DisplayDatas; saving before loading finishes would find no table.
+                // loadState1_DisplayDatas; saving before loading finishes would find no table. It is
+                // emptied first, so each save sends only the values now in the dialog.
+                gsv_Update.Tables[0].Clear();
                 DataRow vrow = gsv_Update.Tables[0].NewRow();
                 vrow["OverdueType"] = CbxOverdueType.SelectedItem.ToString();
                 // Convert.ToInt32 throws on non-numeric or out-of-range text, for example "3.5" or
@@ -133,6 +135,7 @@ namespace VELRANEX
                         vroworder["OverdueType"] = lds_AddCheck.Tables[0].Rows[0]["OverdueType"].ToString();
                         vroworder["OverdueDays"] = lds_AddCheck.Tables[0].Rows[0]["OverdueDays"].ToString();
                         vroworder["OverdueMoney"] = lds_AddCheck.Tables[0].Rows[0]["OverdueMoney"].ToString();
+                        vroworder["RecId"] = lds_AddCheck.Tables[0].Rows[0]["RecId"].ToString();
                         gsv_Original.Tables[0].Rows.Add(vroworder);
                         this.Close();
                     }

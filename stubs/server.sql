@@ -356,7 +356,6 @@ create table receipt_analyse (
     company_id  text primary key references company,
     "OverdueType" text not null default '',
     "SmallOverdueType" text not null default '',
-    "empLast" text not null default '',
     "SalesManager" text not null default '',
     "SalesArea" text not null default '',
     "SalesMan" text not null default '',
@@ -410,7 +409,8 @@ create table receipt_analyse (
 );
 
 create view "FrmReceiptAnalyse" as
-    select a.company_id, c.company_name, a."OverdueType", a."SmallOverdueType", a."empLast", a."SalesManager", a."SalesArea", a."SalesMan", a."RecAccountDate", a."RecAccountLast", a."RecAccountLaster", a."CloseAccount", a."DangerousType", a."PreSaleSum", a."SaleSum", a."PreReceivablesSum", a."ReceivablesSum", a."badAccount", a."TotalSum", a.undistribution, a.unexpire, a.overdue0, a.overdue1, a.overdue2, a.overdue3, a."OverdeSum", a.curreceivables, a.curunreceivables, a.sale01, a.sale02, a.sale03, a.sale04, a.sale05, a.sale06, a.sale07, a.sale08, a.sale09, a.sale10, a.sale11, a.sale12, a.receivables01, a.receivables02, a.receivables03, a.receivables04, a.receivables05, a.receivables06, a.receivables07, a.receivables08, a.receivables09, a.receivables10, a.receivables11, a.receivables12
+    select a.company_id, c.company_name, a."OverdueType", a."SmallOverdueType",
+           case when a.is_overdue_cust then '重点逾期' else '' end as "empLast", a."SalesManager", a."SalesArea", a."SalesMan", a."RecAccountDate", a."RecAccountLast", a."RecAccountLaster", a."CloseAccount", a."DangerousType", a."PreSaleSum", a."SaleSum", a."PreReceivablesSum", a."ReceivablesSum", a."badAccount", a."TotalSum", a.undistribution, a.unexpire, a.overdue0, a.overdue1, a.overdue2, a.overdue3, a."OverdeSum", a.curreceivables, a.curunreceivables, a.sale01, a.sale02, a.sale03, a.sale04, a.sale05, a.sale06, a.sale07, a.sale08, a.sale09, a.sale10, a.sale11, a.sale12, a.receivables01, a.receivables02, a.receivables03, a.receivables04, a.receivables05, a.receivables06, a.receivables07, a.receivables08, a.receivables09, a.receivables10, a.receivables11, a.receivables12
     from receipt_analyse a join company c using (company_id)
     order by a.company_id;
 
@@ -653,10 +653,11 @@ language sql as $$
     returning a.company_id
 $$;
 
--- This month's receipt of a customer and its overdue bands after the receipt.
+-- This month's receipt of a customer and its overdue bands after the receipt, with their total; 关户
+-- and 危险客户 that arrive null keep what is stored.
 create function "EditCurreceivables"(r json) returns table (company_id text)
 language sql as $$
-    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", curreceivables, "RecAccountDate", "RecAccountLast", "RecAccountLaster", "CloseAccount", "DangerousType", is_rec_account_file, is_overdue_cust, overdue0, overdue1, overdue2, overdue3)
+    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", curreceivables, "RecAccountDate", "RecAccountLast", "RecAccountLaster", "CloseAccount", "DangerousType", is_rec_account_file, is_overdue_cust, overdue0, overdue1, overdue2, overdue3, "OverdeSum")
     select k->>'company_id',
             coalesce(k->>'overduetype', ''),
             coalesce(k->>'smalloverduetype', ''),
@@ -671,7 +672,9 @@ language sql as $$
             coalesce(nullif(k->>'overdue0', '')::numeric, 0),
             coalesce(nullif(k->>'overdue1', '')::numeric, 0),
             coalesce(nullif(k->>'overdue2', '')::numeric, 0),
-            coalesce(nullif(k->>'overdue3', '')::numeric, 0)
+            coalesce(nullif(k->>'overdue3', '')::numeric, 0),
+            coalesce(nullif(k->>'overdue0', '')::numeric, 0) + coalesce(nullif(k->>'overdue1', '')::numeric, 0)
+            + coalesce(nullif(k->>'overdue2', '')::numeric, 0) + coalesce(nullif(k->>'overdue3', '')::numeric, 0)
     from lower_keys(r) k
     on conflict (company_id) do update set
         "OverdueType" = excluded."OverdueType",
@@ -680,14 +683,15 @@ language sql as $$
         "RecAccountDate" = excluded."RecAccountDate",
         "RecAccountLast" = excluded."RecAccountLast",
         "RecAccountLaster" = excluded."RecAccountLaster",
-        "CloseAccount" = excluded."CloseAccount",
-        "DangerousType" = excluded."DangerousType",
+        "CloseAccount" = coalesce(lower_keys(r)->>'closeaccount', a."CloseAccount"),
+        "DangerousType" = coalesce(lower_keys(r)->>'dangeroustype', a."DangerousType"),
         is_rec_account_file = excluded.is_rec_account_file,
         is_overdue_cust = excluded.is_overdue_cust,
         overdue0 = excluded.overdue0,
         overdue1 = excluded.overdue1,
         overdue2 = excluded.overdue2,
-        overdue3 = excluded.overdue3
+        overdue3 = excluded.overdue3,
+        "OverdeSum" = excluded."OverdeSum"
     returning a.company_id
 $$;
 

@@ -38,15 +38,20 @@ namespace VELRANEX.Tests
                     Ui.Settle(100);
                     days.Text = "30";
                     money.Text = "50000.5";
+                    type.SelectedItem = "其他";
                     Ui.Click(d, "buttonSelect1");
+                    type.SelectedItem = "宝岛";
+                    Ui.Click(d, "buttonSelect1");
+                    if (d.Visible) Ui.Click(d, "buttonEsc1");
                 });
                 Ui.Click(form, "toolButtonNew1");
                 Assert.Equal(new[] { "全部", "其他", "宝岛" }, types);
-                Assert.Equal(new[] { "逾期天数不能为空", "逾期金额不能为空", "请输入正常的天数数值！", "请输入正常的金额数值！" }, Ui.Messages);
+                Assert.Equal(new[] { "逾期天数不能为空", "逾期金额不能为空", "请输入正常的天数数值！", "请输入正常的金额数值！", "AddOverdueRule: 逾期类型已有规则：其他" }, Ui.Messages);
                 Assert.Equal(new object[] { 30, 50000.5m }, Db.Query("select overdue_days, overdue_money from overdue_rule where overdue_type = '宝岛'").Rows[0].ItemArray);
                 Assert.Equal(2, grid.Rows.Count);
 
-                grid.CurrentCell = grid.Rows[0].Cells["OverdueType"];
+                // The rule just added is edited.
+                grid.CurrentCell = grid.Rows[1].Cells["OverdueType"];
                 Ui.Then(d =>
                 {
                     Ui.Pump(() => !Ui.Find<ComboBox>(d, "CbxOverdueType").Enabled);
@@ -54,8 +59,8 @@ namespace VELRANEX.Tests
                     Ui.Click(d, "buttonSelect1");
                 });
                 Ui.Click(form, "toolButtonEdit1");
-                Assert.Equal(90, Db.Query("select overdue_days from overdue_rule where overdue_type = '其他'").Rows[0][0]);
-                Assert.Equal("90", grid.Rows[0].Cells["OverdueDays"].Value.ToString());
+                Assert.Equal(90, Db.Query("select overdue_days from overdue_rule where overdue_type = '宝岛'").Rows[0][0]);
+                Assert.Equal("90", grid.Rows[1].Cells["OverdueDays"].Value.ToString());
             }
         }
 

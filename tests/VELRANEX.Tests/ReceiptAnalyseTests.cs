@@ -18,8 +18,8 @@ namespace VELRANEX.Tests
         {
             Db.Reset();
             Db.Exec(@"insert into company values ('1001', '甲公司'), ('1002', '乙公司');
-                      insert into receipt_analyse (company_id, ""OverdueType"", sale04, overdue0, overdue1, overdue2, overdue3, curunreceivables)
-                      values ('1001', '其他', 500, 100, 100, 100, 100, 40), ('1002', '宝岛', 700, 0, 0, 0, 0, 2)");
+                      insert into receipt_analyse (company_id, ""OverdueType"", sale04, overdue0, overdue1, overdue2, overdue3, ""OverdeSum"", curunreceivables, ""CloseAccount"", ""DangerousType"")
+                      values ('1001', '其他', 500, 100, 100, 100, 100, 10000, 40, '否', '是'), ('1002', '宝岛', 700, 0, 0, 0, 0, 0, 2, '', '')");
             Directory.CreateDirectory(folder);
             form = Ui.Open(new FrmReceiptAnalyse());
         }
@@ -83,15 +83,19 @@ namespace VELRANEX.Tests
         {
             string file = Path.Combine(folder, "receipt.xls");
             Write(file, new[] { "客户代码", "分类", "小客户", "本月已收款", "收到对账单日期", Laster, Last },
-                  new[] { "1001", "其他", "", "300", "2026-12-01", "Y", "N" },
+                  new[] { "1001", "其他", "小客户", "250", "2026-12-01", "Y", "N" },
                   new[] { "", "其他", "", "1", "", "", "" },
                   new[] { "1002", "宝岛", "", "abc", "", "", "" });
             string[] answers = Import("btnUp", file);
             Assert.Equal("成功", answers[0]);
             Assert.Equal("失败：客户代号不能为空！", answers[1]);
             Assert.StartsWith("失败：", answers[2]);
-            var stored = Db.Query("select curreceivables, overdue0, overdue1, overdue2, overdue3, is_rec_account_file from receipt_analyse where company_id = '1001'");
-            Assert.Equal(new object[] { 300m, 100m, 0m, 0m, 0m, true }, stored.Rows[0].ItemArray);
+            var stored = Db.Query(@"select curreceivables, overdue0, overdue1, overdue2, overdue3, ""OverdeSum"", is_rec_account_file, ""CloseAccount"", ""DangerousType""
+                                    from receipt_analyse where company_id = '1001'");
+            Assert.Equal(new object[] { 250m, 100m, 50m, 0m, 0m, 150m, true, "否", "是" }, stored.Rows[0].ItemArray);
+            // A small customer with any amount over 30 days is flagged, and the list shows it.
+            var grid = Load();
+            Assert.Equal(new object[] { "重点逾期", "" }, new[] { 0, 1 }.Select(i => grid.Rows[i].Cells["empLast"].Value));
             form.Dispose();
         }
 
