@@ -657,7 +657,7 @@ $$;
 -- and 危险客户 that arrive null keep what is stored.
 create function "EditCurreceivables"(r json) returns table (company_id text)
 language sql as $$
-    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", curreceivables, "RecAccountDate", "RecAccountLast", "RecAccountLaster", "CloseAccount", "DangerousType", is_rec_account_file, is_overdue_cust, overdue0, overdue1, overdue2, overdue3, "OverdeSum")
+    insert into receipt_analyse as a (company_id, "OverdueType", "SmallOverdueType", curreceivables, "RecAccountDate", "RecAccountLast", "RecAccountLaster", "CloseAccount", "DangerousType", is_rec_account_file, is_overdue_cust, overdue0, overdue1, overdue2, overdue3)
     select k->>'company_id',
             coalesce(k->>'overduetype', ''),
             coalesce(k->>'smalloverduetype', ''),
@@ -672,9 +672,7 @@ language sql as $$
             coalesce(nullif(k->>'overdue0', '')::numeric, 0),
             coalesce(nullif(k->>'overdue1', '')::numeric, 0),
             coalesce(nullif(k->>'overdue2', '')::numeric, 0),
-            coalesce(nullif(k->>'overdue3', '')::numeric, 0),
-            coalesce(nullif(k->>'overdue0', '')::numeric, 0) + coalesce(nullif(k->>'overdue1', '')::numeric, 0)
-            + coalesce(nullif(k->>'overdue2', '')::numeric, 0) + coalesce(nullif(k->>'overdue3', '')::numeric, 0)
+            coalesce(nullif(k->>'overdue3', '')::numeric, 0)
     from lower_keys(r) k
     on conflict (company_id) do update set
         "OverdueType" = excluded."OverdueType",
@@ -691,7 +689,7 @@ language sql as $$
         overdue1 = excluded.overdue1,
         overdue2 = excluded.overdue2,
         overdue3 = excluded.overdue3,
-        "OverdeSum" = excluded."OverdeSum"
+        "OverdeSum" = excluded.overdue0 + excluded.overdue1 + excluded.overdue2 + excluded.overdue3
     returning a.company_id
 $$;
 
