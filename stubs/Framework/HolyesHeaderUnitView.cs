@@ -52,14 +52,22 @@ namespace VELRANEX
         }
 
         /// <summary>
+        /// 栏位上方各层的节点，由最上层到栏位自己的一层
+        /// </summary>
+        private List<TreeNode> HeaderPath(int tColumn)
+        {
+            var path = new List<TreeNode>();
+            for (TreeNode node = leaves[tColumn]; node != null; node = node.Parent) path.Insert(0, node);
+            return path;
+        }
+
+        /// <summary>
         /// 栏位的标题连同其上各层的文字，如 "暴龙 预算"
         /// </summary>
         public string GroupedHeaderText(DataGridViewColumn tColumn)
         {
             if (tColumn.Index >= leaves.Count) return tColumn.HeaderText;
-            var texts = new List<string>();
-            for (TreeNode node = leaves[tColumn.Index]; node != null; node = node.Parent) texts.Insert(0, node.Text);
-            return string.Join(" ", texts);
+            return string.Join(" ", HeaderPath(tColumn.Index).Select(n => n.Text));
         }
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
@@ -67,8 +75,7 @@ namespace VELRANEX
             base.OnCellPainting(e);
             if (e.RowIndex != -1 || e.ColumnIndex < 0 || e.ColumnIndex >= leaves.Count || columnDeep <= 1) return;
             e.Graphics.FillRectangle(new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor), e.CellBounds);
-            var path = new List<TreeNode>();
-            for (TreeNode node = leaves[e.ColumnIndex]; node != null; node = node.Parent) path.Insert(0, node);
+            var path = HeaderPath(e.ColumnIndex);
             using (Pen pen = new Pen(GridColor))
             using (Brush brush = new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor))
             {
