@@ -9,11 +9,11 @@ using VELRANEX;
 
 namespace AccessWeb
 {
-    public class frmLogin : Form
+    public class frmLogin : formBase
     {
         private readonly TextBox txtUserId = new TextBox { Name = "txtUserId", Location = new Point(90, 20), Width = 150 };
-        private readonly Button btnOK = new Button { Name = "btnOK", Text = "登录", Location = new Point(60, 60) };
-        private readonly Button btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new Point(150, 60), DialogResult = DialogResult.Cancel };
+        private readonly Button btnOK = new Button { Name = "btnOK", Text = "登录", Location = new Point(60, 60), Height = 25 };
+        private readonly Button btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new Point(150, 60), Height = 25, DialogResult = DialogResult.Cancel };
 
         public frmLogin()
         {

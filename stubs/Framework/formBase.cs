@@ -26,6 +26,16 @@ namespace VELRANEX
         }
 
         /// <summary>
+        /// 关闭时放开它拥有的窗体：Mono 以当时的活动窗体为消息框的 Owner 且不释放消息框，
+        /// 之后回收消息框时会把它从 Owner 移出并重排 Owner 的版面，那时已关闭的本窗体及其字体可能已被回收
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms) owned.Owner = null;
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
         /// 输入查找内容，移到其后第一笔含有该内容的资料
         /// </summary>
         public void FindRecno(Form tForm, DataGridView tGrid)
