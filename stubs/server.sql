@@ -131,6 +131,10 @@ language sql immutable as $$
     select e->>'Value' from json_array_elements(c) e where e->>'Fieldname' = field and e->>'Operator' = op limit 1
 $$;
 
+-- Whether a yyyyMM month lies from lo up to but not including hi (null is unbounded).
+create function in_months(ym text, lo text, hi text) returns boolean
+language sql immutable as $$ select ym >= coalesce(lo, '') and (hi is null or ym < hi) $$;
+
 -- Sales against targets and budgets per customer group, area, salesman and brand, for the months
 -- from lo up to but not including hi (yyyyMM; null is unbounded).
 create function sales_vs_plan(lo text, hi text)
@@ -140,13 +144,13 @@ language sql stable as $$
     with s as (
         select companygroupname, saleareaname, sale_id, brand_id, sum(qty) as qty, sum(amount) as amt
         from sale_line
-        where replace(saleyearmonth, '-', '') >= coalesce(lo, '') and (hi is null or replace(saleyearmonth, '-', '') < hi)
+        where in_months(replace(saleyearmonth, '-', ''), lo, hi)
         group by 1, 2, 3, 4
     ), p as (
         select ditch as companygroupname, saleareaname, sale_id, brand_id, sum(targetqty) as tq, sum(targetmoney) as tm,
                sum(budgetqty) as bq, sum(budgetmoney) as bm
         from sale_budget_target
-        where saleyear || salemonth >= coalesce(lo, '') and (hi is null or saleyear || salemonth < hi)
+        where in_months(saleyear || salemonth, lo, hi)
         group by 1, 2, 3, 4
     )
     select k.companygroupname, k.saleareaname, k.sale_id, m.sale_name, k.brand_id, b.brand_name,
@@ -229,7 +233,7 @@ create function "FrmBrandSaleRankRept"(c json) returns table (company_id text, c
 language sql stable as $$
     select l.company_id, co.company_name, sum(l.qty), sum(l.amount)
     from sale_line l join company co using (company_id), month_bounds(c, 'saleyearmonth') mb
-    where replace(l.saleyearmonth, '-', '') >= coalesce(mb.lo, '') and (mb.hi is null or replace(l.saleyearmonth, '-', '') < mb.hi)
+    where in_months(replace(l.saleyearmonth, '-', ''), mb.lo, mb.hi)
     group by 1, 2
     order by 4 desc, 1
 $$;
@@ -279,13 +283,11 @@ language sql stable as $$
     from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
 $$;
 
+-- The same report as FrmBudgetDiffeRept.
 create function "FrmTargetDiffeRept"(c json)
 returns table (companygroupname text, brand_name text, saleareaname text, sale_name text, saleqty integer, targetqty integer,
                budgetqty integer, saleamt numeric, targetmoney numeric, budgetmongy numeric)
-language sql stable as $$
-    select companygroupname, brand_name, saleareaname, sale_name, saleqty, targetqty, budgetqty, saleamt, targetmoney, budgetmoney
-    from sales_vs_plan(cond(c, 'saleyearmonth', '>='), cond(c, 'saleyearmonth', '<='))
-$$;
+language sql stable as $$ select * from "FrmBudgetDiffeRept"(c) $$;
 
 -- Receivables, statements of account, invoices and overdue rules.
 
@@ -402,8 +404,7 @@ create table receipt_analyse (
     receivables09 numeric(14, 2) not null default 0,
     receivables10 numeric(14, 2) not null default 0,
     receivables11 numeric(14, 2) not null default 0,
-    receivables12 numeric(14, 2) not null default 0
-,
+    receivables12 numeric(14, 2) not null default 0,
     is_overdue_cust     boolean not null default false,
     is_rec_account_file boolean not null default false
 );
