@@ -64,8 +64,9 @@ namespace VELRANEX
             catch (Exception ex2)
             {
 
-                // On failure dsQuery keeps the previous result, so the display step can show stale
-                // rows.
+                // On failure dsQuery is emptied, so the display step shows no rows of an earlier
+                // query as the result of this one.
+                this.dsQuery.Clear();
                 Pubvar.MyMsgbox(ex2.Message);
             }
         }

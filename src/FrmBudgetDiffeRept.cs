@@ -139,10 +139,10 @@ namespace VELRANEX
             DateTime dtmedLastMonth = dtmedMonth.AddMonths(-1);
             DateTime dtmedAndSapLastMonth = dtmedAndSapMonth.AddMonths(-1);
             DateTime dtmStart = new DateTime(int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Year.ToString()), int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Month.ToString()), 1);
-            // One day is subtracted before taking the month, so an end value on the 1st counts
-            // toward the month before. The next two lines then move dtmEnd to the last day of that
-            // month.
-            DateTime dtmEnd = new DateTime(int.Parse(DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1).Year.ToString()), int.Parse(DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1).Month.ToString()), 1);
+            // The end value's month is taken, so an end value on the 1st counts toward its own
+            // month, as the query does. The next two lines then move dtmEnd to the last day of
+            // that month.
+            DateTime dtmEnd = new DateTime(int.Parse(DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).Year.ToString()), int.Parse(DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).Month.ToString()), 1);
             dtmEnd = dtmEnd.AddMonths(1);
             dtmEnd = dtmEnd.AddDays(-1);
             // mg works as flags: 1 means the current month is in range, 2 means last month is in

@@ -86,8 +86,10 @@ namespace VELRANEX
             try
             {
                 // One distinct row per brand_name. Each brand gets three columns: <brand>budget,
-                // <brand>act and <brand>rate. Two brand names that differ only by trailing spaces
-                // are trimmed to the same key in InitGridView.
+                // <brand>act and <brand>rate. The names are trimmed first, as InitGridView trims
+                // them for the grid columns, so two names that differ only by trailing spaces are
+                // one brand.
+                foreach (DataRow brand in dsQuery.Tables[0].Rows) brand["brand_name"] = brand["brand_name"].ToString().Trim();
                 dtBrandTable = dsQuery.Tables[0].DefaultView.ToTable(true, "brand_name");
                 dtSalebrandBudget = new DataTable();
                 dtSalebrandBudget.Columns.Add("companygroupname");
@@ -100,7 +102,7 @@ namespace VELRANEX
 
                 foreach (DataRow brand in dtBrandTable.Rows)
                 {
-                    dtSalebrandBudget.Columns.Add(brand["brand_name"].ToString() + "budget", typeof(int));
+                    dtSalebrandBudget.Columns.Add(brand["brand_name"].ToString() + "budget", typeof(Decimal));
                     dtSalebrandBudget.Columns.Add(brand["brand_name"].ToString() + "act", typeof(Decimal));
                     dtSalebrandBudget.Columns.Add(brand["brand_name"].ToString() + "rate", typeof(string));
                 }
@@ -276,7 +278,7 @@ namespace VELRANEX
             start = new DateTime(int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Year.ToString()),
                                  int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Month.ToString()), 1);
             //判断时间
-            end = DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1);
+            end = DateTime.Parse(_seekCondition.Condlist[1].Value.ToString());
             end = new DateTime(int.Parse(DateTime.Parse(end.ToString()).Year.ToString()),
                                int.Parse(DateTime.Parse(end.ToString()).Month.ToString()), 1);
             end = end.AddMonths(1).AddDays(-1);

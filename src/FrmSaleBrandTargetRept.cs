@@ -90,7 +90,9 @@ namespace VELRANEX
             {
                 // Distinct brand names, one per brand found in the result. This list sets the
                 // brand columns of the table built below and of the grid built in InitGridView, so
-                // both must come from the same list.
+                // both must come from the same list. The names are trimmed first, as InitGridView
+                // trims them for the grid columns.
+                foreach (DataRow drBrand in this.dsQuery.Tables[0].Rows) drBrand["brand_name"] = drBrand["brand_name"].ToString().Trim();
                 this.dtBrandTable = this.dsQuery.Tables[0].DefaultView.ToTable(true, "brand_name");
                 this.dtSalebrandTarget = new DataTable();
 
@@ -106,7 +108,7 @@ namespace VELRANEX
                 // brand+"rate". The data loop and InitGridView look them up by these exact names.
                 foreach (DataRow drBrand in this.dtBrandTable.Rows)
                 {
-                    this.dtSalebrandTarget.Columns.Add(drBrand["brand_name"].ToString() + "target", typeof(int));
+                    this.dtSalebrandTarget.Columns.Add(drBrand["brand_name"].ToString() + "target", typeof(decimal));
                     this.dtSalebrandTarget.Columns.Add(drBrand["brand_name"].ToString() + "act", typeof(decimal));
                     this.dtSalebrandTarget.Columns.Add(drBrand["brand_name"].ToString() + "rate", typeof(string));
                 }
@@ -286,9 +288,9 @@ namespace VELRANEX
             DateTime date_last_end = date_now.AddMonths(-1);//上月最后一天
             // The start month is snapped to day 1 of the picked month.
             DateTime input_start = new DateTime(int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Year.ToString()), int.Parse(DateTime.Parse(_seekCondition.Condlist[0].Value.ToString()).Month.ToString()), 1);//起始月
-            // The end value minus one day is snapped to that month's last day. For example,
-            // 2024-03-01 becomes 2024-02-29.
-            DateTime input_end = DateTime.Parse(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1);//终止月最后一天
+            // The end value is snapped to its month's last day. For example, 2024-02-01 becomes
+            // 2024-02-29.
+            DateTime input_end = DateTime.Parse(_seekCondition.Condlist[1].Value.ToString());//终止月最后一天
             input_end = new DateTime(int.Parse(input_end.Year.ToString()), int.Parse(input_end.Month.ToString()), 1).AddMonths(1).AddDays(-1);
 
             // m is a flag sum. 1 means the range touches the current month. 2 means it touches the

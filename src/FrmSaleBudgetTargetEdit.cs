@@ -405,12 +405,17 @@ namespace VELRANEX
                     dsUpLoadData.Tables.Add(dt);
 
                     // The add is sent as a non-query call. The result is treated as saved when the
-                    // first returned table has at least one row.
+                    // first returned table has at least one row; otherwise nothing is added here.
                     DataSet dsResult = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Frmdbpubselect, "addSaleBudgetTarget", dsUpLoadData, AccessWeb.AccessWeb.UpdateValue.ExecuteNonQueryTypedParams, loadState1);
 
                     if (dsResult.Tables[0].Rows.Count > 0)
                     {
                         Pubvar.MyMsgbox("保存成功！");
+                    }
+                    else
+                    {
+                        Pubvar.MyMsgbox("保存失败！");
+                        return;
                     }
 
 
@@ -477,11 +482,16 @@ namespace VELRANEX
                     DataSet dsResult = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Frmdbpubselect, "editSaleBudgetTarget", dsUpLoadData, AccessWeb.AccessWeb.UpdateValue.ExecuteDataSetTypedParams, loadState1);
 
                     // For an edit, success is read from the "result" column of the first returned
-                    // row.
+                    // row; any other result leaves the local row and the dialog as they are.
                     if (dsResult.Tables[0].Rows[0]["result"].ToString() == "success")
                     {
                         Pubvar.MyMsgbox("保存成功！");
 
+                    }
+                    else
+                    {
+                        Pubvar.MyMsgbox("保存失败！");
+                        return;
                     }
 
                     // Only the four figures are written back into the local row, because the key

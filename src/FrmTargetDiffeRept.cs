@@ -162,10 +162,9 @@ namespace VELRANEX
 
             //开始结束时间，用于查询
             DateTime startTime = new DateTime(int.Parse(Convert.ToDateTime(_seekCondition.Condlist[0].Value.ToString()).Year.ToString()), int.Parse(Convert.ToDateTime(_seekCondition.Condlist[0].Value.ToString()).Month.ToString()), 1);
-            // The end value has one day taken off, then it moves to the first of that month, adds
-            // a month and takes a day off again. The result is the last day of the chosen end
-            // month.
-            DateTime endtTime = new DateTime(int.Parse(Convert.ToDateTime(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1).Year.ToString()), int.Parse(Convert.ToDateTime(_seekCondition.Condlist[1].Value.ToString()).AddDays(-1).Month.ToString()), 1).AddMonths(1).AddDays(-1);
+            // The end value moves to the first of its month, adds a month and takes a day off.
+            // The result is the last day of the chosen end month.
+            DateTime endtTime = new DateTime(int.Parse(Convert.ToDateTime(_seekCondition.Condlist[1].Value.ToString()).Year.ToString()), int.Parse(Convert.ToDateTime(_seekCondition.Condlist[1].Value.ToString()).Month.ToString()), 1).AddMonths(1).AddDays(-1);
             // The flags add up: 1 for the current month, 2 for the previous month, so 3 means
             // both.
             int flg = 0;//0  正常  1  当月数据不完整     2 上月数据未过账    3 都有问题

@@ -59,7 +59,7 @@ namespace VELRANEX
             DateTime time2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             DateTime time = time2.AddMonths(1).AddDays(-1.0);
             DateTime time3 = time2.AddMonths(-1);
-            DateTime time4 = time.AddMonths(-1);
+            DateTime time4 = time2.AddDays(-1.0);
             // Bit flags: 1 means the current month is included, 2 means the previous month is
             // included while CheckSAP reports 0, so 3 means both.
             int num = 0;

@@ -165,8 +165,8 @@ language sql stable as $$
     order by 1, 2, 4, 6
 $$;
 
--- A month range, both ends inclusive (its end a yyyy-MM-dd in the end month), as yyyyMM bounds with
--- the end exclusive.
+-- A month range, both ends inclusive (its end a yyyy-MM or a date in the end month), as yyyyMM bounds
+-- with the end exclusive.
 create function month_bounds(c json, field text, out lo text, out hi text)
 language sql immutable as $$
     select replace(cond(c, field, '>='), '-', ''),

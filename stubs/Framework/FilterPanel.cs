@@ -89,10 +89,8 @@ namespace VELRANEX
                     if (start.ShowCheckBox && !start.Checked) continue;
                     DateTimePicker end = row.Controls["dateTimePicker2"] as DateTimePicker;
                     condition.Condlist.Add(new SeekConditionParament(name, end == null ? (string)field.Attribute("Operator") ?? "=" : ">=", start.Value.ToString(start.CustomFormat)));
-                    // A range of months ends on the last day of its end month (yyyy-MM-dd).
                     if (end != null)
-                        condition.Condlist.Add(new SeekConditionParament(name, "<=", end.CustomFormat.Contains("d") ? end.Value.ToString(end.CustomFormat)
-                            : end.Value.AddDays(1 - end.Value.Day).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")));
+                        condition.Condlist.Add(new SeekConditionParament(name, "<=", end.Value.ToString(end.CustomFormat)));
                 }
                 else if (row.Controls["textBox1"].Text.Trim() != "")
                 {

@@ -103,16 +103,20 @@ namespace VELRANEX.Tests
             }
         }
 
+        /// <summary>A brand name padded with spaces, and an amount budget or target with cents.</summary>
+        const string PaddedBrandAndCents = "update brand set brand_name = '乙牌  ' where brand_id = 'B2'; update sale_budget_target set budgetmoney = 1100.5, targetmoney = 900.5 where salemonth = '03'";
+
         [Fact]
         public void SaleBrandBudgetShowsBudgetAgainstActualPerBrand()
         {
+            Db.Exec(PaddedBrandAndCents);
             using (var form = new FrmSaleBrandBudgetRept())
             {
                 var grid = Query(form, "saleyearmonth", new DateTime(2024, 3, 1), new DateTime(2024, 5, 1));
                 Assert.Equal(4, grid.Rows.Count);
-                Assert.Equal(new object[] { "零售", "张三", "数量", 12, 10m, "83.33%", 6, 5m, "83.33%", 18m, 15m, "83.33%" },
+                Assert.Equal(new object[] { "零售", "张三", "数量", 12m, 10m, "83.33%", 6m, 5m, "83.33%", 18m, 15m, "83.33%" },
                              Cells(grid.Rows[2], "companygroupname", "sale_name", "itemname", "甲牌budget", "甲牌act", "甲牌rate", "乙牌budget", "乙牌act", "乙牌rate", "subtotalbudget", "subtotalact", "subtotalrate"));
-                Assert.Equal(new object[] { "金额", 1100, 1000m, "90.91%", 1700m, 1500m, "88.24%" },
+                Assert.Equal(new object[] { "金额", 1100.5m, 1000m, "90.87%", 1700.5m, 1500m, "88.21%" },
                              Cells(grid.Rows[3], "itemname", "甲牌budget", "甲牌act", "甲牌rate", "subtotalbudget", "subtotalact", "subtotalrate"));
                 Assert.Equal(new[] { "渠道", "销售区域", "销售人员", "类别", "小计 预算", "小计 实际", "小计 进度", "甲牌 预算", "甲牌 实际", "甲牌 进度", "乙牌 预算", "乙牌 实际", "乙牌 进度" },
                              ExportedRow(form, 0));
@@ -122,13 +126,14 @@ namespace VELRANEX.Tests
         [Fact]
         public void SaleBrandTargetShowsTargetAgainstActualPerBrand()
         {
+            Db.Exec(PaddedBrandAndCents);
             using (var form = new FrmSaleBrandTargetRept())
             {
                 var grid = Query(form, "saleyearmonth", new DateTime(2024, 3, 1), new DateTime(2024, 5, 1));
                 Assert.Equal(4, grid.Rows.Count);
-                Assert.Equal(new object[] { "批发", "李四", "数量", 25, 20m, "80.0%", 0, 0m, "0" },
+                Assert.Equal(new object[] { "批发", "李四", "数量", 25m, 20m, "80.0%", 0m, 0m, "0" },
                              Cells(grid.Rows[0], "companygroupname", "sale_name", "itemname", "甲牌target", "甲牌act", "甲牌rate", "乙牌target", "乙牌act", "乙牌rate"));
-                Assert.Equal(new object[] { "金额", 900, 1000m, "111.11%", 1300m, 1500m, "115.38%" },
+                Assert.Equal(new object[] { "金额", 900.5m, 1000m, "111.05%", 1300.5m, 1500m, "115.34%" },
                              Cells(grid.Rows[3], "itemname", "甲牌target", "甲牌act", "甲牌rate", "subtotaltarget", "subtotalact", "subtotalrate"));
             }
         }
@@ -185,6 +190,13 @@ namespace VELRANEX.Tests
                 Ui.Pump(() => grid.Rows.Count == 1);
                 Assert.Equal(1, grid.Rows[0].Cells["actsaleqty"].Value);
             }
+            // The other month reports ask the same of a range that ends in this month.
+            foreach (Form form in new Form[] { new FrmSaleBrandBudgetRept(), new FrmSaleBrandTargetRept(), new FrmTargetDiffeRept() })
+                using (form)
+                {
+                    Query(form, "saleyearmonth", month.AddMonths(-1), month);
+                    Assert.Equal(new[] { "当月数据不完整,是否继续?" }, Ui.Messages);
+                }
         }
     }
 }
