@@ -170,9 +170,8 @@ namespace VELRANEX
                             {
                                 tempStr += "\t";
                             }
-                            // A null cell value makes ToString throw. The empty catch then drops
-                            // the error, and the file keeps only the rows written so far.
-                            tempStr += this.holyesDataGridView1.Rows[j].Cells[k].Value.ToString();
+                            // A null cell value is written as an empty field.
+                            tempStr += Convert.ToString(this.holyesDataGridView1.Rows[j].Cells[k].Value);
                         }
                         sw.WriteLine(tempStr);
                     }
@@ -208,12 +207,15 @@ namespace VELRANEX
             openFileDialog1.Filter = "*.pdf|*.pdf|*.xlsx|*.xlsx|*.ALL|*.*";
             openFileDialog1.Multiselect = true;
             openFileDialog1.ShowDialog();
-            strUpFilePath = openFileDialog1.FileNames;
+            // A cancelled dialog keeps the files picked before, as the text box does.
             if (openFileDialog1.FileName == "")
             {
             }
             else
+            {
+                strUpFilePath = openFileDialog1.FileNames;
                 txtDtsFile.Text = openFileDialog1.FileName;
+            }
         }
 
         private void tsbClose_Click(object sender, EventArgs e)
@@ -489,10 +491,9 @@ namespace VELRANEX
                        // outNoCommit is passed here, while the status edits use outCommit.
                        Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.报表接口, "DelCheckAccout", ds, AccessWeb.AccessWeb.UpdateValue.outNoCommit, loadState1);
                         Pubvar.MyMsgbox("删除成功");
-                        // The grid row index is used directly as the dsQuery row index. This
-                        // relies on the grid rows staying in the same order as the table rows,
-                        // which sorting the grid would break.
-                        this.dsQuery.Tables[0].Rows[i].Delete();
+                        // The table row is the one bound to the grid row, whatever the grid's
+                        // order and the rows deleted before.
+                        ((DataRowView)this.holyesDataGridView1.Rows[i].DataBoundItem).Row.Delete();
                         this.holyesDataGridView1.Refresh();
                         return;
                     }

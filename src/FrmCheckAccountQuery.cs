@@ -108,6 +108,7 @@ namespace VELRANEX
             frmCheck._nEditStatus = 2;
             frmCheck._nEditREcno = Row;
             frmCheck.ShowDialog();
+            frmCheck.Dispose();
 
         }
 

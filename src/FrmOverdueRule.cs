@@ -111,6 +111,7 @@ namespace VELRANEX
                 // Mode 1 means edit the row at gnv_EditRowNum, and mode 0 means add a new row.
                 lfv_ProductClassEdit.gnv_EditMode = 1;
                 lfv_ProductClassEdit.ShowDialog();
+                lfv_ProductClassEdit.Dispose();
 
 
             }
@@ -161,6 +162,7 @@ namespace VELRANEX
                 lfv_ProductClassEdit.gsv_Original = this.gsv_OverdueRule;
                 lfv_ProductClassEdit.gnv_EditMode = 0;
                 lfv_ProductClassEdit.ShowDialog();
+                lfv_ProductClassEdit.Dispose();
             }
             catch (Exception ex)
             {

@@ -97,6 +97,8 @@ namespace VELRANEX
             try
             {
                 DataRow lrv_drUpdate = null;
+                // Emptied first, so each save sends only the choice now in the dialog.
+                gsv_Update.Tables[0].Clear();
                 lrv_drUpdate = gsv_Update.Tables[0].NewRow();
                 lrv_drUpdate["Company_id"] = TxtCust.Tag.ToString();
                 // Throws if nothing is selected; the catch shows the message and nothing is saved.

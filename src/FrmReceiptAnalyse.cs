@@ -119,45 +119,45 @@ namespace VELRANEX
                                 addRow["company_name"] = "总计";
                                 // Compute with the always-true filter "1=1" sums every customer
                                 // row. Rows where the column is null are skipped by Sum, and a
-                                // column with no values gives an empty result.
-                                addRow["PreSaleSum"] = dsReceivables.Tables[0].Compute("Sum(PreSaleSum)", "1=1").ToString();
-                                addRow["sale04"] = dsReceivables.Tables[0].Compute("Sum(sale04)", "1=1").ToString();
-                                addRow["sale05"] = dsReceivables.Tables[0].Compute("Sum(sale05)", "1=1").ToString();
-                                addRow["sale06"] = dsReceivables.Tables[0].Compute("Sum(sale06)", "1=1").ToString();
-                                addRow["sale07"] = dsReceivables.Tables[0].Compute("Sum(sale07)", "1=1").ToString();
-                                addRow["sale08"] = dsReceivables.Tables[0].Compute("Sum(sale08)", "1=1").ToString();
-                                addRow["sale09"] = dsReceivables.Tables[0].Compute("Sum(sale09)", "1=1").ToString();
-                                addRow["sale10"] = dsReceivables.Tables[0].Compute("Sum(sale10)", "1=1").ToString();
-                                addRow["sale11"] = dsReceivables.Tables[0].Compute("Sum(sale11)", "1=1").ToString();
-                                addRow["sale12"] = dsReceivables.Tables[0].Compute("Sum(sale12)", "1=1").ToString();
-                                addRow["sale01"] = dsReceivables.Tables[0].Compute("Sum(sale01)", "1=1").ToString();
-                                addRow["sale02"] = dsReceivables.Tables[0].Compute("Sum(sale02)", "1=1").ToString();
-                                addRow["sale03"] = dsReceivables.Tables[0].Compute("Sum(sale03)", "1=1").ToString();
-                                addRow["SaleSum"] = dsReceivables.Tables[0].Compute("Sum(SaleSum)","1=1").ToString();
-                                addRow["PreReceivablesSum"] = dsReceivables.Tables[0].Compute("Sum(PreReceivablesSum)", "1=1").ToString();
-                                addRow["receivables04"] = dsReceivables.Tables[0].Compute("Sum(receivables04)", "1=1").ToString();
-                                addRow["receivables05"] = dsReceivables.Tables[0].Compute("Sum(receivables05)", "1=1").ToString();
-                                addRow["receivables06"] = dsReceivables.Tables[0].Compute("Sum(receivables06)", "1=1").ToString();
-                                addRow["receivables07"] = dsReceivables.Tables[0].Compute("Sum(receivables07)", "1=1").ToString();
-                                addRow["receivables08"] = dsReceivables.Tables[0].Compute("Sum(receivables08)", "1=1").ToString();
-                                addRow["receivables09"] = dsReceivables.Tables[0].Compute("Sum(receivables09)", "1=1").ToString();
-                                addRow["receivables10"] = dsReceivables.Tables[0].Compute("Sum(receivables10)", "1=1").ToString();
-                                addRow["receivables11"] = dsReceivables.Tables[0].Compute("Sum(receivables11)", "1=1").ToString();
-                                addRow["receivables12"] = dsReceivables.Tables[0].Compute("Sum(receivables12)", "1=1").ToString();
-                                addRow["receivables01"] = dsReceivables.Tables[0].Compute("Sum(receivables01)", "1=1").ToString();
-                                addRow["receivables02"] = dsReceivables.Tables[0].Compute("Sum(receivables02)", "1=1").ToString();
-                                addRow["receivables03"] = dsReceivables.Tables[0].Compute("Sum(receivables03)", "1=1").ToString();
-                                addRow["ReceivablesSum"] = dsReceivables.Tables[0].Compute("Sum(ReceivablesSum)","1=1").ToString();
-                                addRow["totalSum"] = dsReceivables.Tables[0].Compute("Sum(totalSum)", "1=1").ToString();
-                                addRow["undistribution"] = dsReceivables.Tables[0].Compute("Sum(undistribution)","1=1").ToString();
-                                addRow["unexpire"] = dsReceivables.Tables[0].Compute("Sum(unexpire)", "1=1").ToString();
-                                addRow["overdue0"] = dsReceivables.Tables[0].Compute("Sum(overdue0)", "1=1").ToString();
-                                addRow["overdue1"] = dsReceivables.Tables[0].Compute("Sum(overdue1)", "1=1").ToString();
-                                addRow["overdue2"] = dsReceivables.Tables[0].Compute("Sum(overdue2)", "1=1").ToString();
-                                addRow["overdue3"] = dsReceivables.Tables[0].Compute("Sum(overdue3)", "1=1").ToString();
-                                addRow["OverdeSum"] = dsReceivables.Tables[0].Compute("Sum(OverdeSum)", "1=1").ToString();
-                                addRow["curreceivables"] = dsReceivables.Tables[0].Compute("Sum(curreceivables)", "1=1").ToString();
-                                addRow["curunreceivables"] = dsReceivables.Tables[0].Compute("Sum(curunreceivables)", "1=1").ToString();
+                                // column with no values gives a null total.
+                                addRow["PreSaleSum"] = dsReceivables.Tables[0].Compute("Sum(PreSaleSum)", "1=1");
+                                addRow["sale04"] = dsReceivables.Tables[0].Compute("Sum(sale04)", "1=1");
+                                addRow["sale05"] = dsReceivables.Tables[0].Compute("Sum(sale05)", "1=1");
+                                addRow["sale06"] = dsReceivables.Tables[0].Compute("Sum(sale06)", "1=1");
+                                addRow["sale07"] = dsReceivables.Tables[0].Compute("Sum(sale07)", "1=1");
+                                addRow["sale08"] = dsReceivables.Tables[0].Compute("Sum(sale08)", "1=1");
+                                addRow["sale09"] = dsReceivables.Tables[0].Compute("Sum(sale09)", "1=1");
+                                addRow["sale10"] = dsReceivables.Tables[0].Compute("Sum(sale10)", "1=1");
+                                addRow["sale11"] = dsReceivables.Tables[0].Compute("Sum(sale11)", "1=1");
+                                addRow["sale12"] = dsReceivables.Tables[0].Compute("Sum(sale12)", "1=1");
+                                addRow["sale01"] = dsReceivables.Tables[0].Compute("Sum(sale01)", "1=1");
+                                addRow["sale02"] = dsReceivables.Tables[0].Compute("Sum(sale02)", "1=1");
+                                addRow["sale03"] = dsReceivables.Tables[0].Compute("Sum(sale03)", "1=1");
+                                addRow["SaleSum"] = dsReceivables.Tables[0].Compute("Sum(SaleSum)","1=1");
+                                addRow["PreReceivablesSum"] = dsReceivables.Tables[0].Compute("Sum(PreReceivablesSum)", "1=1");
+                                addRow["receivables04"] = dsReceivables.Tables[0].Compute("Sum(receivables04)", "1=1");
+                                addRow["receivables05"] = dsReceivables.Tables[0].Compute("Sum(receivables05)", "1=1");
+                                addRow["receivables06"] = dsReceivables.Tables[0].Compute("Sum(receivables06)", "1=1");
+                                addRow["receivables07"] = dsReceivables.Tables[0].Compute("Sum(receivables07)", "1=1");
+                                addRow["receivables08"] = dsReceivables.Tables[0].Compute("Sum(receivables08)", "1=1");
+                                addRow["receivables09"] = dsReceivables.Tables[0].Compute("Sum(receivables09)", "1=1");
+                                addRow["receivables10"] = dsReceivables.Tables[0].Compute("Sum(receivables10)", "1=1");
+                                addRow["receivables11"] = dsReceivables.Tables[0].Compute("Sum(receivables11)", "1=1");
+                                addRow["receivables12"] = dsReceivables.Tables[0].Compute("Sum(receivables12)", "1=1");
+                                addRow["receivables01"] = dsReceivables.Tables[0].Compute("Sum(receivables01)", "1=1");
+                                addRow["receivables02"] = dsReceivables.Tables[0].Compute("Sum(receivables02)", "1=1");
+                                addRow["receivables03"] = dsReceivables.Tables[0].Compute("Sum(receivables03)", "1=1");
+                                addRow["ReceivablesSum"] = dsReceivables.Tables[0].Compute("Sum(ReceivablesSum)","1=1");
+                                addRow["totalSum"] = dsReceivables.Tables[0].Compute("Sum(totalSum)", "1=1");
+                                addRow["undistribution"] = dsReceivables.Tables[0].Compute("Sum(undistribution)","1=1");
+                                addRow["unexpire"] = dsReceivables.Tables[0].Compute("Sum(unexpire)", "1=1");
+                                addRow["overdue0"] = dsReceivables.Tables[0].Compute("Sum(overdue0)", "1=1");
+                                addRow["overdue1"] = dsReceivables.Tables[0].Compute("Sum(overdue1)", "1=1");
+                                addRow["overdue2"] = dsReceivables.Tables[0].Compute("Sum(overdue2)", "1=1");
+                                addRow["overdue3"] = dsReceivables.Tables[0].Compute("Sum(overdue3)", "1=1");
+                                addRow["OverdeSum"] = dsReceivables.Tables[0].Compute("Sum(OverdeSum)", "1=1");
+                                addRow["curreceivables"] = dsReceivables.Tables[0].Compute("Sum(curreceivables)", "1=1");
+                                addRow["curunreceivables"] = dsReceivables.Tables[0].Compute("Sum(curunreceivables)", "1=1");
                                 dsReceivables.Tables[0].Rows.Add(addRow);
                                 // Binding happens only after the totals row has been added, so it
                                 // shows as the last grid row.
@@ -396,7 +396,7 @@ namespace VELRANEX
         {
             // The check looks at the fetched table, not the grid, so an earlier result that is
             // still bound can be exported.
-            if (dsReceivables == null || dsReceivables.Tables[0].Rows.Count == 0)
+            if (dsReceivables == null || dsReceivables.Tables.Count == 0 || dsReceivables.Tables[0].Rows.Count == 0)
             {
                 Pubvar.MyMsgbox("无数据导出！");
                 return;
@@ -622,9 +622,10 @@ namespace VELRANEX
                     return;
                 }
             }
-            catch (System.Exception theException)
+            catch (System.Exception)
             {
-                Pubvar.MyMsgbox(theException.Message);
+                // The row's import reports the error, so no row goes up with its bands half set.
+                throw;
             }
         }
 

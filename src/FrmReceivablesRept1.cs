@@ -75,9 +75,11 @@ namespace VELRANEX
             {
                 if (dsQuery != null && dsQuery.Tables.Count > 0) 
                 {
-                    // SetShow("search") drops edit mode on every new query. Any unsaved edits
-                    // tracked in addNo stay recorded, but the columns become read-only.
+                    // SetShow("search") drops edit mode on every new query. Unsaved edits of the
+                    // rows replaced are dropped too, so their row numbers are not sent later.
                     this.SetShow("search");
+                    isEidtNo = "";
+                    addNo.Clear();
                     if (dsQuery.Tables[0].Rows.Count > 0)
                     {
                         // The grand-total row is added to the downloaded table itself. It is
@@ -88,51 +90,51 @@ namespace VELRANEX
                         addRow["company_id"] = "";
                         addRow["company_name"] = "总计";
                         // Compute("Sum(...)") returns DBNull when every value in the column is
-                        // null. ToString then gives "", which is stored in the total cell.
-                        addRow["lastsale"] = dsQuery.Tables[0].Compute("Sum(lastsale)", "1=1").ToString();
-                        addRow["sale04"] = dsQuery.Tables[0].Compute("Sum(sale04)", "1=1").ToString();
-                        addRow["sale05"] = dsQuery.Tables[0].Compute("Sum(sale05)", "1=1").ToString();
-                        addRow["sale06"] = dsQuery.Tables[0].Compute("Sum(sale06)", "1=1").ToString();
-                        addRow["sale07"] = dsQuery.Tables[0].Compute("Sum(sale07)", "1=1").ToString();
-                        addRow["sale08"] = dsQuery.Tables[0].Compute("Sum(sale08)", "1=1").ToString();
-                        addRow["sale09"] = dsQuery.Tables[0].Compute("Sum(sale09)", "1=1").ToString();
-                        addRow["sale10"] = dsQuery.Tables[0].Compute("Sum(sale10)", "1=1").ToString();
-                        addRow["sale11"] = dsQuery.Tables[0].Compute("Sum(sale11)", "1=1").ToString();
-                        addRow["sale12"] = dsQuery.Tables[0].Compute("Sum(sale12)", "1=1").ToString();
-                        addRow["sale01"] = dsQuery.Tables[0].Compute("Sum(sale01)", "1=1").ToString();
-                        addRow["sale02"] = dsQuery.Tables[0].Compute("Sum(sale02)", "1=1").ToString();
-                        addRow["sale03"] = dsQuery.Tables[0].Compute("Sum(sale03)", "1=1").ToString();
-                        addRow["tatolsale"] = dsQuery.Tables[0].Compute("Sum(tatolsale)", "1=1").ToString();
-                        addRow["lastreceivables"] = dsQuery.Tables[0].Compute("Sum(lastreceivables)", "1=1").ToString();
-                        addRow["receivables04"] = dsQuery.Tables[0].Compute("Sum(receivables04)", "1=1").ToString();
-                        addRow["receivables05"] = dsQuery.Tables[0].Compute("Sum(receivables05)", "1=1").ToString();
-                        addRow["receivables06"] = dsQuery.Tables[0].Compute("Sum(receivables06)", "1=1").ToString();
-                        addRow["receivables07"] = dsQuery.Tables[0].Compute("Sum(receivables07)", "1=1").ToString();
-                        addRow["receivables08"] = dsQuery.Tables[0].Compute("Sum(receivables08)", "1=1").ToString();
-                        addRow["receivables09"] = dsQuery.Tables[0].Compute("Sum(receivables09)", "1=1").ToString();
-                        addRow["receivables10"] = dsQuery.Tables[0].Compute("Sum(receivables10)", "1=1").ToString();
-                        addRow["receivables11"] = dsQuery.Tables[0].Compute("Sum(receivables11)", "1=1").ToString();
-                        addRow["receivables12"] = dsQuery.Tables[0].Compute("Sum(receivables12)", "1=1").ToString();
-                        addRow["receivables01"] = dsQuery.Tables[0].Compute("Sum(receivables01)", "1=1").ToString();
-                        addRow["receivables02"] = dsQuery.Tables[0].Compute("Sum(receivables02)", "1=1").ToString();
-                        addRow["receivables03"] = dsQuery.Tables[0].Compute("Sum(receivables03)", "1=1").ToString();
-                        addRow["totalreceivables"] = dsQuery.Tables[0].Compute("Sum(totalreceivables)", "1=1").ToString();
-                        addRow["total"] = dsQuery.Tables[0].Compute("Sum(total)", "1=1").ToString();
-                        addRow["undistribution"] = dsQuery.Tables[0].Compute("Sum(undistribution)", "1=1").ToString();
-                        addRow["unexpire"] = dsQuery.Tables[0].Compute("Sum(unexpire)", "1=1").ToString();
-                        addRow["overdue0"] = dsQuery.Tables[0].Compute("Sum(overdue0)", "1=1").ToString();
-                        addRow["overdue1"] = dsQuery.Tables[0].Compute("Sum(overdue1)", "1=1").ToString();
-                        addRow["overdue2"] = dsQuery.Tables[0].Compute("Sum(overdue2)", "1=1").ToString();
-                        addRow["overdue3"] = dsQuery.Tables[0].Compute("Sum(overdue3)", "1=1").ToString();
-                        addRow["receivables10"] = dsQuery.Tables[0].Compute("Sum(receivables10)", "1=1").ToString();
-                        addRow["receivables11"] = dsQuery.Tables[0].Compute("Sum(receivables11)", "1=1").ToString();
-                        addRow["receivables12"] = dsQuery.Tables[0].Compute("Sum(receivables12)", "1=1").ToString();
-                        addRow["receivables01"] = dsQuery.Tables[0].Compute("Sum(receivables01)", "1=1").ToString();
-                        addRow["receivables02"] = dsQuery.Tables[0].Compute("Sum(receivables02)", "1=1").ToString();
-                        addRow["receivables03"] = dsQuery.Tables[0].Compute("Sum(receivables03)", "1=1").ToString();
-                        addRow["expiresum"] = dsQuery.Tables[0].Compute("Sum(expiresum)", "1=1").ToString();
-                        addRow["curreceivables"] = dsQuery.Tables[0].Compute("Sum(curreceivables)", "1=1").ToString();
-                        addRow["curunreceivables"] = dsQuery.Tables[0].Compute("Sum(curunreceivables)", "1=1").ToString();
+                        // null, which is stored in the total cell as it is.
+                        addRow["lastsale"] = dsQuery.Tables[0].Compute("Sum(lastsale)", "1=1");
+                        addRow["sale04"] = dsQuery.Tables[0].Compute("Sum(sale04)", "1=1");
+                        addRow["sale05"] = dsQuery.Tables[0].Compute("Sum(sale05)", "1=1");
+                        addRow["sale06"] = dsQuery.Tables[0].Compute("Sum(sale06)", "1=1");
+                        addRow["sale07"] = dsQuery.Tables[0].Compute("Sum(sale07)", "1=1");
+                        addRow["sale08"] = dsQuery.Tables[0].Compute("Sum(sale08)", "1=1");
+                        addRow["sale09"] = dsQuery.Tables[0].Compute("Sum(sale09)", "1=1");
+                        addRow["sale10"] = dsQuery.Tables[0].Compute("Sum(sale10)", "1=1");
+                        addRow["sale11"] = dsQuery.Tables[0].Compute("Sum(sale11)", "1=1");
+                        addRow["sale12"] = dsQuery.Tables[0].Compute("Sum(sale12)", "1=1");
+                        addRow["sale01"] = dsQuery.Tables[0].Compute("Sum(sale01)", "1=1");
+                        addRow["sale02"] = dsQuery.Tables[0].Compute("Sum(sale02)", "1=1");
+                        addRow["sale03"] = dsQuery.Tables[0].Compute("Sum(sale03)", "1=1");
+                        addRow["tatolsale"] = dsQuery.Tables[0].Compute("Sum(tatolsale)", "1=1");
+                        addRow["lastreceivables"] = dsQuery.Tables[0].Compute("Sum(lastreceivables)", "1=1");
+                        addRow["receivables04"] = dsQuery.Tables[0].Compute("Sum(receivables04)", "1=1");
+                        addRow["receivables05"] = dsQuery.Tables[0].Compute("Sum(receivables05)", "1=1");
+                        addRow["receivables06"] = dsQuery.Tables[0].Compute("Sum(receivables06)", "1=1");
+                        addRow["receivables07"] = dsQuery.Tables[0].Compute("Sum(receivables07)", "1=1");
+                        addRow["receivables08"] = dsQuery.Tables[0].Compute("Sum(receivables08)", "1=1");
+                        addRow["receivables09"] = dsQuery.Tables[0].Compute("Sum(receivables09)", "1=1");
+                        addRow["receivables10"] = dsQuery.Tables[0].Compute("Sum(receivables10)", "1=1");
+                        addRow["receivables11"] = dsQuery.Tables[0].Compute("Sum(receivables11)", "1=1");
+                        addRow["receivables12"] = dsQuery.Tables[0].Compute("Sum(receivables12)", "1=1");
+                        addRow["receivables01"] = dsQuery.Tables[0].Compute("Sum(receivables01)", "1=1");
+                        addRow["receivables02"] = dsQuery.Tables[0].Compute("Sum(receivables02)", "1=1");
+                        addRow["receivables03"] = dsQuery.Tables[0].Compute("Sum(receivables03)", "1=1");
+                        addRow["totalreceivables"] = dsQuery.Tables[0].Compute("Sum(totalreceivables)", "1=1");
+                        addRow["total"] = dsQuery.Tables[0].Compute("Sum(total)", "1=1");
+                        addRow["undistribution"] = dsQuery.Tables[0].Compute("Sum(undistribution)", "1=1");
+                        addRow["unexpire"] = dsQuery.Tables[0].Compute("Sum(unexpire)", "1=1");
+                        addRow["overdue0"] = dsQuery.Tables[0].Compute("Sum(overdue0)", "1=1");
+                        addRow["overdue1"] = dsQuery.Tables[0].Compute("Sum(overdue1)", "1=1");
+                        addRow["overdue2"] = dsQuery.Tables[0].Compute("Sum(overdue2)", "1=1");
+                        addRow["overdue3"] = dsQuery.Tables[0].Compute("Sum(overdue3)", "1=1");
+                        addRow["receivables10"] = dsQuery.Tables[0].Compute("Sum(receivables10)", "1=1");
+                        addRow["receivables11"] = dsQuery.Tables[0].Compute("Sum(receivables11)", "1=1");
+                        addRow["receivables12"] = dsQuery.Tables[0].Compute("Sum(receivables12)", "1=1");
+                        addRow["receivables01"] = dsQuery.Tables[0].Compute("Sum(receivables01)", "1=1");
+                        addRow["receivables02"] = dsQuery.Tables[0].Compute("Sum(receivables02)", "1=1");
+                        addRow["receivables03"] = dsQuery.Tables[0].Compute("Sum(receivables03)", "1=1");
+                        addRow["expiresum"] = dsQuery.Tables[0].Compute("Sum(expiresum)", "1=1");
+                        addRow["curreceivables"] = dsQuery.Tables[0].Compute("Sum(curreceivables)", "1=1");
+                        addRow["curunreceivables"] = dsQuery.Tables[0].Compute("Sum(curunreceivables)", "1=1");
                         // The row must be added after all sums are computed. Otherwise its own
                         // values would be counted in the Sum expressions.
                         dsQuery.Tables[0].Rows.Add(addRow);
@@ -439,9 +441,9 @@ namespace VELRANEX
             //上月第一天
             DateTime LastMin = NowMin.AddMonths(-1);
             //上月最后一天
-            DateTime LastMax = NowMax.AddMonths(-1);
+            DateTime LastMax = NowMin.AddDays(-1);
 
-            DateTime DateStart = dateStart;
+            DateTime DateStart = DateTime.Parse(_seekCondition.Condlist[0].Value);
             // checkNo works as two flags. 1 means the start date is in the current month, and 2
             // means it is in the previous month and CheckSAP() returned 0. 3 means both flags are
             // set, and each value gets its own prompt below.
@@ -501,8 +503,8 @@ namespace VELRANEX
             try
             {
                 // Subtracting today's day number lands on the last day of the previous month. For
-                // example, 15 March 2024 minus 15 days gives 29 February 2024. CheckMonth compares
-                // against this value, and the filter's date picker is preset to it.
+                // example, 15 March 2024 minus 15 days gives 29 February 2024. The filter's date
+                // picker is preset to it, and CheckMonth compares against the date chosen there.
                 dateStart = System.DateTime.Today.AddDays(-System.DateTime.Today.Day);
                 foreach (Control ctl1 in filterPanel1.Controls)
                 {

@@ -51,7 +51,13 @@ namespace VELRANEX.Tests
             Ui.Find<TextBox>(form, "txtDtsFile").Text = Path.Combine(folder, "none.pdf");
             Ui.Click(form, "tsbStartDts");
             byte[] pdf = { 37, 80, 68, 70, 0, 1, 2, 255 };
-            Upload(MakeFile("1002-2024-乙公司.pdf", pdf));
+            Ui.ThenFile(MakeFile("1002-2024-乙公司.pdf", pdf));
+            Ui.Click(form, "toolButton1");
+            // The file dialog opened again and cancelled keeps the file picked.
+            Ui.ThenPress(DialogResult.Cancel);
+            Ui.Settle(200);
+            Ui.Click(form, "toolButton1");
+            Ui.Click(form, "tsbStartDts");
             Assert.Equal(new[] { "请选择要上传的文件！", "文件不存在！", "上傳成功！" }, Ui.Messages);
             var stored = Db.Query(@"select company_id, ""AccountYearMonth"", ""objFile"" from check_account where filename <> 'old.pdf'");
             Assert.Equal(new object[] { "1002", DateTime.Today.AddMonths(-1).ToString("yyyy-MM"), pdf }, stored.Rows[0].ItemArray);
@@ -71,6 +77,10 @@ namespace VELRANEX.Tests
         {
             Upload(MakeFile("1001-a.xlsx", new byte[] { 1 }));
             Upload(MakeFile("1002-b.xlsx", new byte[] { 2 }));
+            Upload(MakeFile("1002-c.xlsx", new byte[] { 3 }));
+            Ui.Click(form, "toolButtonFilter1");
+            Ui.Click(form, "buttonOK");
+            Ui.Settle(800);
             grid.ClearSelection();
             Ui.Click(form, "toolButtonDelete1");
             grid.Rows[0].Selected = true;
@@ -79,8 +89,14 @@ namespace VELRANEX.Tests
             grid.Rows[0].Selected = false;
             Ui.ThenPress(DialogResult.Yes);
             Ui.Click(form, "toolButtonDelete1");
-            Assert.Equal(new[] { "上傳成功！", "上傳成功！", "请选择一条要删除的记录 !", "单次只能选择一条记录做删除操作 !", "确定要删除吗？", "删除成功" }, Ui.Messages);
+            // The row after the one deleted goes next.
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Ui.ThenPress(DialogResult.Yes);
+            Ui.Click(form, "toolButtonDelete1");
+            Assert.Equal(new[] { "上傳成功！", "上傳成功！", "上傳成功！", "请选择一条要删除的记录 !", "单次只能选择一条记录做删除操作 !", "确定要删除吗？", "删除成功", "确定要删除吗？", "删除成功" }, Ui.Messages);
             Assert.Equal("1001-a.xlsx", Db.Query("select filename from check_account where filename <> 'old.pdf'").Rows.Cast<System.Data.DataRow>().Single()[0]);
+            Assert.Equal("1001-a.xlsx", grid.Rows.Cast<DataGridViewRow>().Single().Cells["filename"].Value);
             form.Dispose();
         }
 

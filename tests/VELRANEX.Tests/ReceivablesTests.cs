@@ -71,6 +71,24 @@ namespace VELRANEX.Tests
             var stored = Db.Query(@"select company_id, ""badAccount"", evaluate from receivable order by company_id");
             Assert.Equal(new object[] { "1001", 1m, "" }, stored.Rows[0].ItemArray);
             Assert.Equal(new object[] { "1002", 55m, "良" }, stored.Rows[1].ItemArray);
+
+            // An edit left unsaved when a new query replaces the rows is not sent with the next save.
+            var manager = Ui.Find<Control>(form, "manager").Controls["textBox1"];
+            Ui.Click(form, "toolButtonFilter1");
+            manager.Text = "";
+            Ui.Click(form, "buttonOK");
+            Ui.Pump(() => grid.Rows.Count == 4);
+            Ui.Click(form, "toolButtonEdit1");
+            grid.Rows[2].Cells["evaluate"].Value = "差";
+            Ui.Click(form, "toolButtonFilter1");
+            manager.Text = "王五";
+            Ui.Click(form, "buttonOK");
+            Ui.Pump(() => grid.Rows.Count == 2);
+            Ui.Click(form, "toolButtonEdit1");
+            grid.Rows[0].Cells["evaluate"].Value = "优";
+            Ui.Click(form, "toolButtonSave1");
+            Assert.Equal("修改成功！", Ui.Messages.Last());
+            Assert.Equal("优", Db.Query("select evaluate from receivable where company_id = '1003'").Rows[0][0]);
             form.Dispose();
         }
     }
