@@ -21,10 +21,16 @@ namespace VELRANEX.Tests
                     last.ToString("yyyy"), last.ToString("MM"));
             form = Ui.Open(new FrmReceivablesRept1());
             grid = Ui.Find<DataGridView>(form, "DataGridView1");
+            Query("张三", 3);
+        }
+
+        /// <summary>Queries the report for a manager and waits for its rows.</summary>
+        void Query(string manager, int rows)
+        {
             Ui.Click(form, "toolButtonFilter1");
-            Ui.Find<Control>(form, "manager").Controls["textBox1"].Text = "张三";
+            Ui.Find<Control>(form, "manager").Controls["textBox1"].Text = manager;
             Ui.Click(form, "buttonOK");
-            Ui.Pump(() => grid.Rows.Count == 3);
+            Ui.Pump(() => grid.Rows.Count == rows);
         }
 
         [Fact]
@@ -73,17 +79,10 @@ namespace VELRANEX.Tests
             Assert.Equal(new object[] { "1002", 55m, "良" }, stored.Rows[1].ItemArray);
 
             // An edit left unsaved when a new query replaces the rows is not sent with the next save.
-            var manager = Ui.Find<Control>(form, "manager").Controls["textBox1"];
-            Ui.Click(form, "toolButtonFilter1");
-            manager.Text = "";
-            Ui.Click(form, "buttonOK");
-            Ui.Pump(() => grid.Rows.Count == 4);
+            Query("", 4);
             Ui.Click(form, "toolButtonEdit1");
             grid.Rows[2].Cells["evaluate"].Value = "差";
-            Ui.Click(form, "toolButtonFilter1");
-            manager.Text = "王五";
-            Ui.Click(form, "buttonOK");
-            Ui.Pump(() => grid.Rows.Count == 2);
+            Query("王五", 2);
             Ui.Click(form, "toolButtonEdit1");
             grid.Rows[0].Cells["evaluate"].Value = "优";
             Ui.Click(form, "toolButtonSave1");
