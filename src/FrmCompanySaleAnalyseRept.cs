@@ -28,79 +28,72 @@ namespace VELRANEX
 
         private bool CheckMonth(string str)
         {
-            string[] strArray = null;
+            string[] bounds = null;
             // Condlist positions are taken as fixed: with both date filters the four values are
             // read as start and end of the first, then start and end of the second; with one date
             // filter only the first two are read.
             if (str.Contains("orderdate") && str.Contains("fauditdate"))
             {
-                string[] textArray1 = new string[4];
-                textArray1[0] = this._seekCondition.Condlist[0].Value;
-                textArray1[1] = this._seekCondition.Condlist[1].Value;
-                textArray1[2] = this._seekCondition.Condlist[2].Value;
-                textArray1[3] = this._seekCondition.Condlist[3].Value;
-                strArray = textArray1;
+                bounds = new string[] { this._seekCondition.Condlist[0].Value, this._seekCondition.Condlist[1].Value,
+                                        this._seekCondition.Condlist[2].Value, this._seekCondition.Condlist[3].Value };
             }
             else if ((str.Contains("orderdate") && !str.Contains("fauditdate")) || (!str.Contains("orderdate") && str.Contains("fauditdate")))
             {
-                string[] textArray2 = new string[2];
-                textArray2[0] = this._seekCondition.Condlist[0].Value;
-                textArray2[1] = this._seekCondition.Condlist[1].Value;
-                strArray = textArray2;
+                bounds = new string[] { this._seekCondition.Condlist[0].Value, this._seekCondition.Condlist[1].Value };
             }
             else
             {
                 // Without a date filter no month check applies and the query goes ahead.
                 return true;
             }
-            // Month window from the current clock: time2 is the first day of this month, time the
-            // last (e.g. for 15 Mar: 1 Mar to 31 Mar); time3 and time4 are the same bounds one
-            // month back.
-            DateTime time2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-            DateTime time = time2.AddMonths(1).AddDays(-1.0);
-            DateTime time3 = time2.AddMonths(-1);
-            DateTime time4 = time2.AddDays(-1.0);
+            // Month window from the current clock: monthStart is the first day of this month,
+            // monthEnd the last (e.g. for 15 Mar: 1 Mar to 31 Mar); lastMonthStart and lastMonthEnd
+            // are the same bounds one month back.
+            DateTime monthStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            DateTime monthEnd = monthStart.AddMonths(1).AddDays(-1.0);
+            DateTime lastMonthStart = monthStart.AddMonths(-1);
+            DateTime lastMonthEnd = monthStart.AddDays(-1.0);
             // Bit flags: 1 means the current month is included, 2 means the previous month is
             // included while CheckSAP reports 0, so 3 means both.
-            int num = 0;
-            if (strArray.Length == 4)
+            int flags = 0;
+            if (bounds.Length == 4)
             {
-                DateTime time5 = ParseDate(strArray[0]);
-                DateTime time6 = ParseDate(strArray[1]);
-                DateTime time7 = ParseDate(strArray[2]);
-                DateTime time8 = ParseDate(strArray[3]);
+                DateTime firstStart = ParseDate(bounds[0]);
+                DateTime firstEnd = ParseDate(bounds[1]);
+                DateTime secondStart = ParseDate(bounds[2]);
+                DateTime secondEnd = ParseDate(bounds[3]);
                 // A filter range overlaps the current month when it starts on or before its last
                 // day and ends on or after its first day; with both date filters, either range
                 // overlapping counts.
-                if (((time5 <= time) && (time6 >= time2)) || ((time7 <= time) && (time8 >= time2)))
+                if (((firstStart <= monthEnd) && (firstEnd >= monthStart)) || ((secondStart <= monthEnd) && (secondEnd >= monthStart)))
                 {
-                    num++;
+                    flags++;
                 }
-                if (((time5 <= time4) && (time6 >= time3)) || ((time7 <= time4) && (time8 >= time3)))
+                if (((firstStart <= lastMonthEnd) && (firstEnd >= lastMonthStart)) || ((secondStart <= lastMonthEnd) && (secondEnd >= lastMonthStart)))
                 {
                     if (this.CheckSAP() == 0)
                     {
-                        num += 2;
+                        flags += 2;
                     }
                 }
             }
-            else if (strArray.Length == 2)
+            else if (bounds.Length == 2)
             {
-                DateTime time9 = ParseDate(strArray[0]);
-                DateTime time10 = ParseDate(strArray[1]);
-                if ((time9 <= time) && (time10 >= time2))
+                DateTime start = ParseDate(bounds[0]);
+                DateTime end = ParseDate(bounds[1]);
+                if ((start <= monthEnd) && (end >= monthStart))
                 {
-                    num++;
+                    flags++;
                 }
-                if ((time9 <= time4) && (time10 >= time3))
+                if ((start <= lastMonthEnd) && (end >= lastMonthStart))
                 {
                     if (this.CheckSAP() == 0)
                     {
-                        num += 2;
+                        flags += 2;
                     }
                 }
             }
-            if (num == 1)
+            if (flags == 1)
             {
                 if (MessageBox.Show("当月数据不完整,是否继续?", "提示:", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
@@ -110,7 +103,7 @@ namespace VELRANEX
                     return false;
                 }
             }
-            if (num == 2)
+            if (flags == 2)
             {
                 if (MessageBox.Show("上月数据未过帐,是否继续?", "提示:", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
@@ -118,7 +111,7 @@ namespace VELRANEX
                     return false;
                 }
             }
-            if (num == 3)
+            if (flags == 3)
             {
                 if (MessageBox.Show("当月数据不完整,上月数据未过帐,是否继续?", "提示:", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
