@@ -170,7 +170,7 @@ namespace VELRANEX
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
             this.Name = "FrmInvoiceQueryDetail";
             this.Text = "库存明细";
-            this.Load += new System.EventHandler(this.FrmCorpProdStorageSumProducting_Load);
+            this.Load += new System.EventHandler(this.FrmInvoiceQueryDetail_Load);
             this.UserArea.ResumeLayout(false);
             this.toolsPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.holyesDataGridView1)).EndInit();
@@ -192,7 +192,7 @@ namespace VELRANEX
 			InitializeComponent();
 		}
 
-        private void FrmCorpProdStorageSumProducting_Load(object sender, EventArgs e)
+        private void FrmInvoiceQueryDetail_Load(object sender, EventArgs e)
         {
             // The grid is initialised before start so the display step has a prepared grid to
             // fill.

@@ -65,7 +65,7 @@ namespace VELRANEX
         /// The grid columns and the merged header tree must exist before any data is bound, because
         /// AutoGenerateColumns is off.
         /// </summary>
-        private void FrmReceivablesRept_Load(object sender, EventArgs e)
+        private void FrmReceiptAnalyse_Load(object sender, EventArgs e)
         {
             this.InitGridView();
         }
@@ -1210,7 +1210,7 @@ namespace VELRANEX
             this.Name = "FrmReceiptAnalyse";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "收款及账龄分析表";
-            this.Load += new System.EventHandler(this.FrmReceivablesRept_Load);
+            this.Load += new System.EventHandler(this.FrmReceiptAnalyse_Load);
             this.Controls.SetChildIndex(this.toolsPanel1, 0);
             this.Controls.SetChildIndex(this.UserArea, 0);
             this.Controls.SetChildIndex(this.label1, 0);

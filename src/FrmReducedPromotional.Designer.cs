@@ -256,7 +256,7 @@ namespace VELRANEX
             this.ClientSize = new System.Drawing.Size(985, 513);
             this.Name = "FrmReducedPromotional";
             this.Text = "对帐单";
-            this.Load += new System.EventHandler(this.FrmCheckAccountQuery_Load);
+            this.Load += new System.EventHandler(this.FrmReducedPromotional_Load);
             this.toolsPanel1.ResumeLayout(false);
             this.UserArea.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.holyesDataGridView1)).EndInit();

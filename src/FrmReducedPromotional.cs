@@ -17,7 +17,7 @@ namespace VELRANEX
             InitializeComponent();
         }
 
-        private void FrmCheckAccountQuery_Load(object sender, EventArgs e)
+        private void FrmReducedPromotional_Load(object sender, EventArgs e)
         {
             //加载数据
             loadState1.start(0);

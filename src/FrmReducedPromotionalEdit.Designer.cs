@@ -277,7 +277,7 @@ namespace VELRANEX
             this.Controls.Add(this.groupBox1);
             this.Name = "FrmReducedPromotionalEdit";
             this.Text = "应减的促销奖励编辑";
-            this.Load += new System.EventHandler(this.FrmCheckAccountQueryEdit1_Load);
+            this.Load += new System.EventHandler(this.FrmReducedPromotionalEdit_Load);
             this.Controls.SetChildIndex(this.loadState1, 0);
             this.Controls.SetChildIndex(this.buttonEsc1, 0);
             this.Controls.SetChildIndex(this.buttonSelect1, 0);

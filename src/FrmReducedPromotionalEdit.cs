@@ -38,7 +38,7 @@ namespace VELRANEX
         /// The caller must set _nEditStatus (1 add, 2 edit) before showing the form. In edit mode,
         /// _dataset and _nEditREcno must also point at an existing row.
         /// </summary>
-        private void FrmCheckAccountQueryEdit1_Load(object sender, EventArgs e)
+        private void FrmReducedPromotionalEdit_Load(object sender, EventArgs e)
         {
             try
             {
