@@ -14,7 +14,7 @@ namespace VELRANEX
 	{
 		private List<SeekCondition> glv_lstCondition = new List<SeekCondition>();
 
-		private DataSet dsBudgetDiffe = new DataSet();
+		private DataSet dsInvoice = new DataSet();
 
 		private DataSet dsShowGrid = new DataSet();
 
@@ -86,7 +86,7 @@ namespace VELRANEX
 					// Builds glv_lstCondition from the filter panel with a row-count limit; the
 					// download below reads that list, so this call must come first.
 					PackParament.AddReqParament(base.Name, base.Name, filterPanel1, false, ref glv_lstCondition, true);
-					dsBudgetDiffe = Pubvar.accWeb.DownLoadDatasForFilter(AccessWeb.AccessWeb.ModeName.QUERY_BILLVSFUNDDIFF, base.Name, glv_lstCondition, loadState1);
+					dsInvoice = Pubvar.accWeb.DownLoadDatasForFilter(AccessWeb.AccessWeb.ModeName.QUERY_BILLVSFUNDDIFF, base.Name, glv_lstCondition, loadState1);
 					break;
 				}
 			}
@@ -98,7 +98,7 @@ namespace VELRANEX
 
 		private void loadState1_DisplayDatas()
 		{
-			// Only mode 1 loads data in GetServerDatas, so other modes must not read dsBudgetDiffe
+			// Only mode 1 loads data in GetServerDatas, so other modes must not read dsInvoice
 			// here.
 			if (loadState1.optMode != 1)
 			{
@@ -106,38 +106,38 @@ namespace VELRANEX
 			}
 			try
 			{
-				holyesDataGridView1.CreatDataGrid(dsBudgetDiffe.Tables[0].TableName.Trim(), dsBudgetDiffe);
-				int num = 0;
-				double num2 = 0.0;
-				holyesDataGridView1.CreatDataGrid(dsBudgetDiffe.Tables[0].TableName.Trim(), dsBudgetDiffe);
-				if (dsBudgetDiffe.Tables[0].Rows.Count != 0)
+				holyesDataGridView1.CreatDataGrid(dsInvoice.Tables[0].TableName.Trim(), dsInvoice);
+				int sendQtyTotal = 0;
+				double amountTotal = 0.0;
+				holyesDataGridView1.CreatDataGrid(dsInvoice.Tables[0].TableName.Trim(), dsInvoice);
+				if (dsInvoice.Tables[0].Rows.Count != 0)
 				{
-					for (int i = 0; i <= dsBudgetDiffe.Tables[0].Rows.Count - 1; i++)
+					for (int i = 0; i <= dsInvoice.Tables[0].Rows.Count - 1; i++)
 					{
 						// int.Parse throws on an empty or non-numeric sumoksendqty, unlike Amount
 						// below; the catch then shows the message and both totals keep their
 						// previous text.
-						num += int.Parse(dsBudgetDiffe.Tables[0].Rows[i]["sumoksendqty"].ToString().Trim());
+						sendQtyTotal += int.Parse(dsInvoice.Tables[0].Rows[i]["sumoksendqty"].ToString().Trim());
 						// A blank Amount adds nothing, so rows without an invoice amount still
 						// count toward the shipped quantity total.
-						if (dsBudgetDiffe.Tables[0].Rows[i]["Amount"].ToString().Trim() != "")
+						if (dsInvoice.Tables[0].Rows[i]["Amount"].ToString().Trim() != "")
 						{
-							num2 += double.Parse(dsBudgetDiffe.Tables[0].Rows[i]["Amount"].ToString().Trim());
+							amountTotal += double.Parse(dsInvoice.Tables[0].Rows[i]["Amount"].ToString().Trim());
 						}
 						else
 						{
-							num2 += 0.0;
+							amountTotal += 0.0;
 						}
 					}
 					// Moves the binding position to the last row once data exists; skipped on an
 					// empty result so the position is never set to -1.
-					BindingContext[dsBudgetDiffe, dsBudgetDiffe.Tables[0].TableName.Trim()].Position = dsBudgetDiffe.Tables[0].Rows.Count - 1;
+					BindingContext[dsInvoice, dsInvoice.Tables[0].TableName.Trim()].Position = dsInvoice.Tables[0].Rows.Count - 1;
 				}
 				// Rounds only the displayed total to two places; each row is summed at full double
 				// precision first, e.g. 10.005 + 0.001 shows as 10.01.
-				num2 = Math.Round(num2, 2);
-				sendqty.Text = num.ToString();
-				billqty.Text = num2.ToString();
+				amountTotal = Math.Round(amountTotal, 2);
+				sendqty.Text = sendQtyTotal.ToString();
+				billqty.Text = amountTotal.ToString();
 				holyesDataGridView1.Focus();
 				holyesDataGridView1.Refresh();
 			}
