@@ -103,15 +103,15 @@ namespace VELRANEX
                     }
                 }
 
-                FrmOverdueRuleEdit lfv_ProductClassEdit = new FrmOverdueRuleEdit();
+                FrmOverdueRuleEdit lfv_OverdueRuleEdit = new FrmOverdueRuleEdit();
                 // The dialog gets the same DataSet, not a copy, so edits it makes show up directly
                 // in this form's data.
-                lfv_ProductClassEdit.gsv_Original = this.gsv_OverdueRule;
-                lfv_ProductClassEdit.gnv_EditRowNum = lnv_EditRowNum;
+                lfv_OverdueRuleEdit.gsv_Original = this.gsv_OverdueRule;
+                lfv_OverdueRuleEdit.gnv_EditRowNum = lnv_EditRowNum;
                 // Mode 1 means edit the row at gnv_EditRowNum, and mode 0 means add a new row.
-                lfv_ProductClassEdit.gnv_EditMode = 1;
-                lfv_ProductClassEdit.ShowDialog();
-                lfv_ProductClassEdit.Dispose();
+                lfv_OverdueRuleEdit.gnv_EditMode = 1;
+                lfv_OverdueRuleEdit.ShowDialog();
+                lfv_OverdueRuleEdit.Dispose();
 
 
             }
@@ -158,11 +158,11 @@ namespace VELRANEX
         {
             try
             {
-                FrmOverdueRuleEdit lfv_ProductClassEdit = new FrmOverdueRuleEdit();
-                lfv_ProductClassEdit.gsv_Original = this.gsv_OverdueRule;
-                lfv_ProductClassEdit.gnv_EditMode = 0;
-                lfv_ProductClassEdit.ShowDialog();
-                lfv_ProductClassEdit.Dispose();
+                FrmOverdueRuleEdit lfv_OverdueRuleEdit = new FrmOverdueRuleEdit();
+                lfv_OverdueRuleEdit.gsv_Original = this.gsv_OverdueRule;
+                lfv_OverdueRuleEdit.gnv_EditMode = 0;
+                lfv_OverdueRuleEdit.ShowDialog();
+                lfv_OverdueRuleEdit.Dispose();
             }
             catch (Exception ex)
             {
