@@ -363,17 +363,17 @@ namespace VELRANEX
                 if (m5.Text.Trim() == "") { Pubvar.MyMsgbox("其中逾期90天以上不能为空！"); return; }
                 if (m6.Text.Trim() == "") { Pubvar.MyMsgbox("期末已到期应付金额合计不能为空！"); return; }
                
-                decimal fff_tmp=(decimal)0;
+                decimal parsed = 0;
                 try
                 {
                     // Each field is parsed only to reject bad input; the value is discarded and
                     // every field is parsed again when the row is built.
-                    fff_tmp = decimal.Parse(m1.Text.Trim());
-                    fff_tmp = decimal.Parse(m2.Text.Trim());
-                    fff_tmp = decimal.Parse(m3.Text.Trim());
-                    fff_tmp = decimal.Parse(m4.Text.Trim());
-                    fff_tmp = decimal.Parse(m5.Text.Trim());
-                    fff_tmp = decimal.Parse(m6.Text.Trim());
+                    parsed = decimal.Parse(m1.Text.Trim());
+                    parsed = decimal.Parse(m2.Text.Trim());
+                    parsed = decimal.Parse(m3.Text.Trim());
+                    parsed = decimal.Parse(m4.Text.Trim());
+                    parsed = decimal.Parse(m5.Text.Trim());
+                    parsed = decimal.Parse(m6.Text.Trim());
                 }
                 catch (Exception)
                 {

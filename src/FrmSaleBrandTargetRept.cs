@@ -347,8 +347,7 @@ namespace VELRANEX
         /// </summary>
         private int CheckSAP()
         {
-            int num = 1;
-            return num;
+            return 1;
         }
 
         private void filterPanel1_Load(object sender, EventArgs e)
