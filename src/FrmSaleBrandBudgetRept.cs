@@ -404,49 +404,49 @@ namespace VELRANEX
             nColumns = 0;
 
             TreeView tv = new TreeView();
-            TreeNode[] thJc = new TreeNode[]{
+            TreeNode[] nodeUpper3 = new TreeNode[]{
                     new TreeNode ("预算"),
                     new TreeNode ("实际"),
                     new TreeNode ("进度")};
-            TreeNode thJ1c = new TreeNode("小计", thJc);
-            TreeNode[] thHc = new TreeNode[nBrandCount];
+            TreeNode nodeSubTotal = new TreeNode("小计", nodeUpper3);
+            TreeNode[] nodeUpper = new TreeNode[nBrandCount];
 
             // There are 7 fixed columns plus 3 per brand, e.g. 2 brands need 13 slots.
             string[] head = new string[3 * nBrandCount + 7]; //表头
             string[] source = new string[3 * nBrandCount + 7];//列
-            string[] weitdh = new string[3 * nBrandCount + 7];//列宽
+            string[] width = new string[3 * nBrandCount + 7];//列宽
 
             head[0] = "渠道";
             source[0] = "companygroupname";
-            weitdh[0] = "100";
+            width[0] = "100";
             tv.Nodes.Add("渠道");
 
             head[1] = "销售区域";
             source[1] = "saleareaname";
-            weitdh[1] = "100";
+            width[1] = "100";
             tv.Nodes.Add("销售区域");
 
             head[2] = "销售人员";
             source[2] = "sale_name";
-            weitdh[2] = "100";
+            width[2] = "100";
             tv.Nodes.Add("销售人员");
 
             head[3] = "类别";
             source[3] = "itemname";
-            weitdh[3] = "60";
+            width[3] = "60";
             tv.Nodes.Add("类别");
 
 
             head[4] = "预算";
             source[4] = "subtotalbudget";
-            weitdh[4] = "60";
+            width[4] = "60";
             head[5] = "实际";
             source[5] = "subtotalact";
-            weitdh[5] = "60";
+            width[5] = "60";
             head[6] = "进度";
             source[6] = "subtotalrate";
-            weitdh[6] = "60";
-            tv.Nodes.Add(thJ1c);
+            width[6] = "60";
+            tv.Nodes.Add(nodeSubTotal);
             nColumns = 7;
 
 
@@ -457,33 +457,33 @@ namespace VELRANEX
             {
                 head[i + nColumns] = "预算";
                 source[i + nColumns] = dtBrandTable.Rows[i]["brand_name"].ToString().Trim() + "budget";
-                weitdh[i + nColumns] = "60";
+                width[i + nColumns] = "60";
                 nColumns++;
                 head[i + nColumns] = "实际";
                 source[i + nColumns] = dtBrandTable.Rows[i]["brand_name"].ToString().Trim() + "act";
-                weitdh[i + nColumns] = "60";
+                width[i + nColumns] = "60";
                 nColumns++;
                 head[i + nColumns] = "进度";
                 source[i + nColumns] = dtBrandTable.Rows[i]["brand_name"].ToString().Trim() + "rate";
-                weitdh[i + nColumns] = "60";
+                width[i + nColumns] = "60";
 
                 // The tree nodes must follow the same order as the columns, because the
                 // three-level header is laid over the columns by position.
-                TreeNode[] thH = new TreeNode[]{
+                TreeNode[] nodeMiddle3 = new TreeNode[]{
                     new TreeNode ("预算"),
                     new TreeNode ("实际"),
                     new TreeNode ("进度")};
 
-                thHc[i] = new TreeNode(dtBrandTable.Rows[i]["brand_name"].ToString().Trim(), thH);
+                nodeUpper[i] = new TreeNode(dtBrandTable.Rows[i]["brand_name"].ToString().Trim(), nodeMiddle3);
 
-                tv.Nodes.Add(thHc[i]);
+                tv.Nodes.Add(nodeUpper[i]);
 
             }
 
             for (int i = 0; i <= head.Length - 1; i++)
             {
                 DataGridViewTextBoxColumn txt = new DataGridViewTextBoxColumn();
-                txt.Width = System.Convert.ToInt32(weitdh[i]);
+                txt.Width = System.Convert.ToInt32(width[i]);
                 txt.HeaderText = head[i];
                 txt.DataPropertyName = source[i];
                 txt.Name = source[i];
