@@ -264,9 +264,9 @@ namespace VELRANEX
                     // message.
                     if (cmbCompany.SelectedValue.ToString().Trim() == "" || cmbCompany.SelectedValue.ToString().Trim() == "全部")
                     {
-                        int sx5 = fl.Name.IndexOf("-");
-                        if (!(sx5 > 0)) sx5 = 5;
-                        dr["CompanyId"] = fl.Name.Substring(0, sx5);
+                        int dashIndex = fl.Name.IndexOf("-");
+                        if (!(dashIndex > 0)) dashIndex = 5;
+                        dr["CompanyId"] = fl.Name.Substring(0, dashIndex);
                     }
                     else
                     {
@@ -409,11 +409,11 @@ namespace VELRANEX
                            else
                            {
                                string filename = this.holyesDataGridView1.SelectedRows[i].Cells["filename"].Value.ToString();
-                               string biao = Path.GetExtension(filename);
+                               string extension = Path.GetExtension(filename);
                                // The extension comes from the stored file name, so an Excel
                                // statement keeps .xlsx even when saved from the dialog's first
                                // filter.
-                               outfile = System.IO.Path.GetDirectoryName(outfile) + "\\" + Path.GetFileNameWithoutExtension(outfile) + biao;
+                               outfile = System.IO.Path.GetDirectoryName(outfile) + "\\" + Path.GetFileNameWithoutExtension(outfile) + extension;
                                byte[] bpdf = (byte[])this.holyesDataGridView1.SelectedRows[i].Cells["objfile"].Value;
                                System.IO.File.WriteAllBytes(outfile, bpdf);
                            }

@@ -960,7 +960,7 @@ namespace VELRANEX
         {
             System.Data.DataTable dt1 = new DataTable();
 
-            string[] tt = {"客户代码",
+            string[] titles = {"客户代码",
                      "分类",
                      "小客户",
                      "本财年之前销售总金额",
@@ -1007,13 +1007,13 @@ namespace VELRANEX
                      "关户",
                      "危险客户"};
 
-            foreach (string s in tt)
+            foreach (string s in titles)
             {
                 dt1.Columns.Add(s);
             }
 
-            FrmDateExpExcelNpoi kk = new FrmDateExpExcelNpoi(dt1, "1", Pubvar.lgv_ReportTitle, 1);
-            kk.ShowDialog();
+            FrmDateExpExcelNpoi exportForm = new FrmDateExpExcelNpoi(dt1, "1", Pubvar.lgv_ReportTitle, 1);
+            exportForm.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

@@ -154,7 +154,7 @@ namespace VELRANEX
                     gsv_Update.Tables[0].Rows[0]["EditMode"] = "1";
                     // The reply's first row carries the Recid assigned to the new record. It is
                     // copied into the local row below.
-                    DataSet ssds = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Database, "EditReducedPromotional", gsv_Update, AccessWeb.AccessWeb.UpdateValue.件, loadState1);
+                    DataSet dsResult = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Database, "EditReducedPromotional", gsv_Update, AccessWeb.AccessWeb.UpdateValue.件, loadState1);
 
                     dr1 = _dataset.Tables[0].NewRow();
 
@@ -167,7 +167,7 @@ namespace VELRANEX
                     dr1["money3"] = decimal.Parse(m3.Text.Trim());
                     dr1["memo"] = memo.Text;
                     dr1["isVisible"] = isVisible.Checked;
-                    dr1["recid"] = ssds.Tables[0].Rows[0]["Recid"];
+                    dr1["recid"] = dsResult.Tables[0].Rows[0]["Recid"];
                     // The new row is appended to the caller's table, so the list reflects the
                     // addition without reloading.
                     _dataset.Tables[0].Rows.Add(dr1);
@@ -175,7 +175,7 @@ namespace VELRANEX
                 if (_nEditStatus == 2)
                 {
                     gsv_Update.Tables[0].Rows[0]["EditMode"] = "2";
-                    DataSet ssds = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Database, "EditReducedPromotional", gsv_Update, AccessWeb.AccessWeb.UpdateValue.件, loadState1);
+                    DataSet dsResult = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Database, "EditReducedPromotional", gsv_Update, AccessWeb.AccessWeb.UpdateValue.件, loadState1);
 
                     // The row is updated in place only after UpDate returns. If the call throws,
                     // the local list is left unchanged.
