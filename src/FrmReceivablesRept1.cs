@@ -264,11 +264,11 @@ namespace VELRANEX
                     dsUpLoadData.Tables.Clear();
                     dsUpLoadData.Tables.Add(dtEdit);
 
-                    DataSet row = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Public, "EditReceivablesRept1", dsUpLoadData, AccessWeb.AccessWeb.UpdateValue.New, loadState1);
+                    DataSet dsResult = Pubvar.accWeb.UpDate(AccessWeb.AccessWeb.ModeName.Public, "EditReceivablesRept1", dsUpLoadData, AccessWeb.AccessWeb.UpdateValue.New, loadState1);
 
                     // Success is judged only by the returned DataSet having at least one row in
                     // its first table. A null result throws and is reported in the catch below.
-                    if (row.Tables[0].Rows.Count > 0)
+                    if (dsResult.Tables[0].Rows.Count > 0)
                     {
                         Pubvar.MyMsgbox("修改成功！");
                         // Edit tracking is reset only on success. After a failure, addNo and
