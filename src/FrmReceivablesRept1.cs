@@ -126,12 +126,6 @@ namespace VELRANEX
                         addRow["overdue1"] = dsQuery.Tables[0].Compute("Sum(overdue1)", "1=1");
                         addRow["overdue2"] = dsQuery.Tables[0].Compute("Sum(overdue2)", "1=1");
                         addRow["overdue3"] = dsQuery.Tables[0].Compute("Sum(overdue3)", "1=1");
-                        addRow["receivables10"] = dsQuery.Tables[0].Compute("Sum(receivables10)", "1=1");
-                        addRow["receivables11"] = dsQuery.Tables[0].Compute("Sum(receivables11)", "1=1");
-                        addRow["receivables12"] = dsQuery.Tables[0].Compute("Sum(receivables12)", "1=1");
-                        addRow["receivables01"] = dsQuery.Tables[0].Compute("Sum(receivables01)", "1=1");
-                        addRow["receivables02"] = dsQuery.Tables[0].Compute("Sum(receivables02)", "1=1");
-                        addRow["receivables03"] = dsQuery.Tables[0].Compute("Sum(receivables03)", "1=1");
                         addRow["expiresum"] = dsQuery.Tables[0].Compute("Sum(expiresum)", "1=1");
                         addRow["curreceivables"] = dsQuery.Tables[0].Compute("Sum(curreceivables)", "1=1");
                         addRow["curunreceivables"] = dsQuery.Tables[0].Compute("Sum(curunreceivables)", "1=1");
